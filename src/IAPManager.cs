@@ -1,0 +1,7 @@
+using UnityEngine;
+using System.Security.Cryptography;
+using Prime31;
+
+public class IAPManager : MonoBehaviourGUI
+{
+}

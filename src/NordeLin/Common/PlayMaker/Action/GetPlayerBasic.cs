@@ -1,0 +1,69 @@
+using System;
+
+using UnityEngine;
+
+using HutongGames.PlayMaker;
+using HutongGames.Utility;
+using NordeLin.Common;
+using NordeLin.ParseData;
+using NordeLin.ParseData.Player;
+
+namespace NordeLin.Common.PlayMaker.Action
+{
+    [ActionCategory("[NordeLin] Common")]
+    [HelpUrl("")]
+    public class GetPlayerBasic : FsmStateAction
+    {
+        [UIHint(UIHint.Variable)]
+        public FsmString DisplayName;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt Level;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt CurrentExp;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt RemainingAp;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt Gold;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt Crystal;
+
+        [UIHint(UIHint.Variable)]
+        public FsmInt TutorialCompletion;
+
+        public override void Reset()
+        {
+            DisplayName = null;
+            Level = null;
+            CurrentExp = null;
+            RemainingAp = null;
+            Gold = null;
+            Crystal = null;
+            TutorialCompletion = null;
+        }
+
+        public override void OnEnter()
+        {
+            DataManager dataManger = UnityEngine.Object.FindObjectOfType<DataManager>();
+            if (dataManger != null)
+            {
+                PlayerBasic playerBasic = dataManger.PlayerBasic;
+
+                DisplayName = playerBasic.DisplayName;
+                Level = playerBasic.Level;
+                CurrentExp = playerBasic.CurrentExp;
+                RemainingAp = playerBasic.RemainingAp;
+                Gold = playerBasic.Gold;
+                Crystal = playerBasic.Crystal;
+
+                TutorialCompletion = playerBasic.TutorialCompletion;
+            }
+
+            Finish();
+        }
+    }
+}
