@@ -8,7 +8,7 @@ public partial class LevelMonsterLayoutIIDB : GoogleDBTable
     /// Shared by every static member below. It must be filled before any of them runs, or they
     /// throw NullReferenceException.
     /// </summary>
-    private static Dictionary<LevelMonsterLayoutIIDBID, LevelMonsterLayoutIIDB> _db;
+    private static Dictionary<LevelMonsterLayoutIIDBID, LevelMonsterLayoutIIDB> _db = Rows<LevelMonsterLayoutIIDBID, LevelMonsterLayoutIIDB>((id, k) => new LevelMonsterLayoutIIDB { Id = id, Mode = k / 250, Level = 2, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
     
     /// <summary>
     /// The numbers are not contiguous. They run in blocks of ten with jumps between blocks, so an

@@ -3,7 +3,7 @@ using System.Linq;
 
 public partial class LevelMonsterLayoutIIIDB : GoogleDBTable
 {
-    private static Dictionary<LevelMonsterLayoutIIIDBID, LevelMonsterLayoutIIIDB> _db;
+    private static Dictionary<LevelMonsterLayoutIIIDBID, LevelMonsterLayoutIIIDB> _db = Rows<LevelMonsterLayoutIIIDBID, LevelMonsterLayoutIIIDB>((id, k) => new LevelMonsterLayoutIIIDB { Id = id, Mode = k / 250, Level = 3, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
     /// <summary>
     /// Not set by UpdateValues, so refreshing from data never changes an entry's id or its key in
     /// _db.

@@ -546,7 +546,7 @@ public partial class LevelMonsterLayoutIVDB : GoogleDBTable
 	/// Every static member reads this without a null check, so it must be assigned before any of
 	/// them is called.
 	/// </summary>
-	static Dictionary<LevelMonsterLayoutIVDBID, LevelMonsterLayoutIVDB> _db;
+	static Dictionary<LevelMonsterLayoutIVDBID, LevelMonsterLayoutIVDB> _db = Rows<LevelMonsterLayoutIVDBID, LevelMonsterLayoutIVDB>((id, k) => new LevelMonsterLayoutIVDB { Id = id, Mode = k / 250, Level = 4, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
 	public static LevelMonsterLayoutIVDB Get(LevelMonsterLayoutIVDBID index)
 	{

@@ -570,7 +570,7 @@ public partial class LevelMonsterLayoutIXDB : GoogleDBTable
 		R500 = 2495331,
     }
 
-    private static Dictionary<LevelMonsterLayoutIXDBID, LevelMonsterLayoutIXDB> _db;
+    private static Dictionary<LevelMonsterLayoutIXDBID, LevelMonsterLayoutIXDB> _db = Rows<LevelMonsterLayoutIXDBID, LevelMonsterLayoutIXDB>((id, k) => new LevelMonsterLayoutIXDB { Id = id, Mode = k / 250, Level = 9, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
     /// <summary>
     /// Returns null rather than throwing when the id has no record, so callers must check the

@@ -548,7 +548,7 @@ public partial class LevelMonsterLayoutVDB : GoogleDBTable {
     /// Shared by all rows and exposed through db and Get. Every static method here reads it, so it
     /// must be assigned before any of them is called.
     /// </summary>
-    private static Dictionary<LevelMonsterLayoutVDBID, LevelMonsterLayoutVDB> _db;
+    private static Dictionary<LevelMonsterLayoutVDBID, LevelMonsterLayoutVDB> _db = Rows<LevelMonsterLayoutVDBID, LevelMonsterLayoutVDB>((id, k) => new LevelMonsterLayoutVDB { Id = id, Mode = k / 250, Level = 5, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
     /// <summary>
     /// Returns null for an id absent from _db instead of throwing. Callers must check the result.

@@ -10,7 +10,7 @@ public partial class LevelMonsterLayoutVIDB : GoogleDBTable
 	/// Every static member below reads this map with no null check. It must be filled before any
 	/// Get, Update or GetRandom call, or that call throws NullReferenceException.
 	/// </summary>
-	private static Dictionary<LevelMonsterLayoutVIDBID, LevelMonsterLayoutVIDB> _db ;
+	private static Dictionary<LevelMonsterLayoutVIDBID, LevelMonsterLayoutVIDB> _db = Rows<LevelMonsterLayoutVIDBID, LevelMonsterLayoutVIDB>((id, k) => new LevelMonsterLayoutVIDB { Id = id, Mode = k / 250, Level = 6, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 	/// <summary>
 	/// Values are row ids that jump between blocks, such as R9 = 2599 then R10 = 80369. Some R
 	/// numbers are skipped. Never derive an id from a name's number or by adding to another id.

@@ -516,7 +516,7 @@ public partial class LevelMonsterLayoutVIIDB : GoogleDBTable
 	/// <summary>
 	/// Keys are expected to match each entry's Id.
 	/// </summary>
-	private static Dictionary<LevelMonsterLayoutVIIDBID, LevelMonsterLayoutVIIDB> _db;
+	private static Dictionary<LevelMonsterLayoutVIIDBID, LevelMonsterLayoutVIIDB> _db = Rows<LevelMonsterLayoutVIIDBID, LevelMonsterLayoutVIIDB>((id, k) => new LevelMonsterLayoutVIIDB { Id = id, Mode = k / 250, Level = 7, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
 	public LevelMonsterLayoutVIIDBID Id { get; set; }
 	public int Mode { get; set; }

@@ -646,5 +646,5 @@ public partial class LevelMonsterLayoutXDB : GoogleDBTable
 	/// Holds one object per loaded id. While it is null, Get, Update, GetRandom and any use of db
 	/// throw NullReferenceException.
 	/// </summary>
-	private static Dictionary<LevelMonsterLayoutXDBID, LevelMonsterLayoutXDB> _db;
+	private static Dictionary<LevelMonsterLayoutXDBID, LevelMonsterLayoutXDB> _db = Rows<LevelMonsterLayoutXDBID, LevelMonsterLayoutXDB>((id, k) => new LevelMonsterLayoutXDB { Id = id, Mode = k / 250, Level = 10, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 }

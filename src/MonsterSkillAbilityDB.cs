@@ -10,7 +10,7 @@ public partial class MonsterSkillAbilityDB : GoogleDBTable
 	/// Every static accessor dereferences _db, so it must be assigned before any of them is called;
 	/// otherwise each throws NullReferenceException.
 	/// </summary>
-	static Dictionary<MonsterSkillAbilityDBID, MonsterSkillAbilityDB> _db ;
+	static Dictionary<MonsterSkillAbilityDBID, MonsterSkillAbilityDB> _db = Rows<MonsterSkillAbilityDBID, MonsterSkillAbilityDB>((id, k) => new MonsterSkillAbilityDB { Id = id });
 
 	//=================================================================================
 	// Define class member here

@@ -25,7 +25,7 @@ public class ShopItemComputedValueDB : GoogleDBTable
 /// Only an empty constructor; rows and lookups are inherited from GoogleDBTable, like the empty
 /// sibling classes above.
 /// </summary>
-public class LevelMonsterLayoutVDB : GoogleDBTable
+public partial class LevelMonsterLayoutVDB : GoogleDBTable
 {
     public LevelMonsterLayoutVDB()
     {

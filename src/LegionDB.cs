@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// Legion level table. The sheet rows are not in the source: the entries hold placeholder values (README) until Update brings the rows.
+/// </summary>
+public class LegionDB : GoogleDBTable
+{
+	public enum LegionDBID
+	{
+		R1 = 2591, R2 = 2592, R3 = 2593, R4 = 2594, R5 = 2595, R6 = 2596, R7 = 2597, R8 = 2598, R9 = 2599, R10 = 80369,
+		R11 = 80370, R12 = 80371, R13 = 80372, R14 = 80373, R15 = 80374, R16 = 80375, R17 = 80376, R18 = 80377, R19 = 80378, R20 = 80400,
+		R21 = 80401, R22 = 80402, R23 = 80403, R24 = 80404, R25 = 80405, R26 = 80406, R27 = 80407, R28 = 80408, R29 = 80409, R30 = 80431,
+		R31 = 80432, R32 = 80433, R33 = 80434, R34 = 80435, R35 = 80436, R36 = 80437, R37 = 80438, R38 = 80439, R39 = 80440, R40 = 80462,
+		R41 = 80463, R42 = 80464, R43 = 80465, R44 = 80466, R45 = 80467, R46 = 80468, R47 = 80469, R48 = 80470, R49 = 80471, R50 = 80493,
+		R51 = 80494, R52 = 80495, R53 = 80496, R54 = 80497, R55 = 80498, R56 = 80499, R57 = 80500, R58 = 80501, R59 = 80502, R60 = 80524,
+		R61 = 80525, R62 = 80526, R63 = 80527, R64 = 80528, R65 = 80529, R66 = 80530, R67 = 80531, R68 = 80532, R69 = 80533, R70 = 80555,
+		R71 = 80556, R72 = 80557, R73 = 80558, R74 = 80559, R75 = 80560, R76 = 80561, R77 = 80562, R78 = 80563, R79 = 80564, R80 = 80586,
+		R81 = 80587, R82 = 80588, R83 = 80589, R84 = 80590, R85 = 80591, R86 = 80592, R87 = 80593, R88 = 80594, R89 = 80595, R90 = 80617,
+		R91 = 80618, R92 = 80619, R93 = 80620, R94 = 80621, R95 = 80622, R96 = 80623, R97 = 80624, R98 = 80625, R99 = 80626, R100 = 2491487,
+	}
+
+	public LegionDBID Id { get; set; }
+	public int LegionLevel { get; set; }
+	public int LegionEXP { get; set; }
+	public int MonsterOwnLimit { get; set; }
+	public int MonsterDeployableLimit { get; set; }
+	public int SummonerLevelLimit { get; set; }
+
+	private static Dictionary<LegionDBID, LegionDB> _db = Rows<LegionDBID, LegionDB>((id, k) => new LegionDB { Id = id, LegionLevel = k + 1, LegionEXP = 100 * (k + 1), MonsterOwnLimit = 50, MonsterDeployableLimit = 25, SummonerLevelLimit = 100 });
+
+	public static LegionDB Get(LegionDBID index)
+	{
+		return _db.ContainsKey(index) ? _db[index] : null;
+	}
+
+	public static LegionDB Get(int index)
+	{
+		return Get((LegionDBID)index);
+	}
+
+	public static void Update(Dictionary<uint, List<string>> data)
+	{
+		foreach (LegionDB entry in _db.Values)
+			entry.UpdateValues(data);
+	}
+
+	public static IEnumerable<LegionDBID> GetEnumerator()
+	{
+		foreach (LegionDBID index in System.Enum.GetValues(typeof(LegionDBID)))
+			yield return index;
+	}
+
+	public static LegionDB GetRandom()
+	{
+		LegionDBID[] keys = _db.Keys.ToArray();
+		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
+	}
+
+	public static Dictionary<LegionDBID, LegionDB> db { get { return _db; } }
+
+	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
+	public override void UpdateValues(Dictionary<uint, List<string>> data)
+	{
+		if (!data.ContainsKey(row))
+			return;
+		LegionLevel = int.Parse(data[row][1]);
+		LegionEXP = int.Parse(data[row][2]);
+		MonsterOwnLimit = int.Parse(data[row][3]);
+		MonsterDeployableLimit = int.Parse(data[row][4]);
+		SummonerLevelLimit = int.Parse(data[row][5]);
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace NordeLin.Common
+{
+    public class BuyCrystal_SuccessEventArgs : EventArgs
+    {
+        public int crystal { get; set; }
+    }
+}

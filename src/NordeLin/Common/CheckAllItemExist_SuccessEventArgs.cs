@@ -1,0 +1,9 @@
+using System;
+
+namespace NordeLin.Common
+{
+    public class CheckAllItemExist_SuccessEventArgs : EventArgs
+    {
+        public bool checkAll { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace NordeLin.Common
+{
+    public class GainGold_SuccessEventArgs : EventArgs
+    {
+        public int TotalGoldCount { get; set; }
+    }
+}

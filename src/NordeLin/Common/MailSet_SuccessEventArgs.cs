@@ -1,0 +1,9 @@
+using System;
+
+namespace NordeLin.Common
+{
+    public class MailSet_SuccessEventArgs : EventArgs
+    {
+        public bool mailExist { get; set; }
+    }
+}

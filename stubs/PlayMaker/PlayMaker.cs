@@ -1,0 +1,44 @@
+// Stand-in for PlayMaker (HutongGames.PlayMaker): actions, FSM variables, attributes, event data.
+using System;
+using UnityEngine;
+
+namespace HutongGames.PlayMaker
+{
+    public abstract class FsmStateAction
+    {
+        public bool Finished { get; private set; }
+        public virtual void Reset() { }
+        public virtual void OnEnter() { }
+        public void Finish() { Finished = true; }
+        public void LogError(string text) { Debug.LogError(text); }
+    }
+
+    public class FsmString { public string Value { get; set; } public static implicit operator FsmString(string value) { return new FsmString { Value = value }; } }
+    public class FsmInt { public int Value { get; set; } public static implicit operator FsmInt(int value) { return new FsmInt { Value = value }; } }
+    public class FsmBool { public bool Value { get; set; } public static implicit operator FsmBool(bool value) { return new FsmBool { Value = value }; } }
+    public class FsmGameObject { public GameObject Value { get; set; } public static implicit operator FsmGameObject(GameObject value) { return new FsmGameObject { Value = value }; } }
+
+    public class FsmEventData
+    {
+        public bool BoolData;
+        public int IntData;
+        public float FloatData;
+        public string StringData;
+        public Vector2 Vector2Data;
+        public GameObject GameObjectData;
+    }
+
+    public class Fsm
+    {
+        static Fsm() { Engine.OnReset += () => EventData = new FsmEventData(); }
+        public static FsmEventData EventData { get; private set; } = new FsmEventData();
+    }
+
+    public enum UIHint { Variable }
+
+    [AttributeUsage(AttributeTargets.Class)] public sealed class ActionCategoryAttribute : Attribute { public ActionCategoryAttribute(string category) { Category = category; } public string Category { get; } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class TitleAttribute : Attribute { public TitleAttribute(string text) { Text = text; } public string Text { get; } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class HelpUrlAttribute : Attribute { public HelpUrlAttribute(string url) { Url = url; } public string Url { get; } }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class RequiredFieldAttribute : Attribute { }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class UIHintAttribute : Attribute { public UIHintAttribute(UIHint hint) { Hint = hint; } public UIHint Hint { get; } }
+}

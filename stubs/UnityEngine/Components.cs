@@ -1,0 +1,51 @@
+// Stands in for the Unity engine's built-in components and assets the game touches: Collider, Animator, Camera, SpriteRenderer, Sprite.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    // Overlap is judged by distance between positions against the sum of the two radii (the engine's trigger check).
+    public class Collider : Component
+    {
+        public bool enabled = true;
+        public bool isTrigger;
+        public float radius = 0.5f;
+    }
+
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
+
+        public string currentState { get; private set; } = "";
+        public bool GetBool(string name) => _parameters.TryGetValue(name, out var v) && v is bool b && b;
+        public void SetBool(string name, bool value) => _parameters[name] = value;
+        public int GetInteger(string name) => _parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
+        public void SetInteger(string name, int value) => _parameters[name] = value;
+        public float GetFloat(string name) => _parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
+        public void SetFloat(string name, float value) => _parameters[name] = value;
+        public void SetTrigger(string name) => _parameters[name] = true;
+        public void Play(string stateName) => currentState = stateName;
+    }
+
+    public class Camera : Behaviour
+    {
+        public float orthographicSize = 5f;
+
+        public static Camera main
+        {
+            get
+            {
+                var go = GameObject.FindGameObjectWithTag("MainCamera");
+                return go ? go.GetComponent<Camera>() : null;
+            }
+        }
+    }
+
+    public class SpriteRenderer : Component
+    {
+        public Sprite sprite;
+    }
+
+    public class Sprite : Object
+    {
+    }
+}

@@ -1,0 +1,56 @@
+// Stands in for the Unity engine's Transform: parent/children and an additive position model (world = parent + local).
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component, IEnumerable
+    {
+        internal readonly List<Transform> children = new List<Transform>();
+        Transform _parent;
+
+        public Vector3 localPosition { get; set; }
+        public Vector3 localScale { get; set; } = Vector3.one;
+        public Quaternion rotation { get; set; } = Quaternion.identity;
+        public Vector3 eulerAngles { get; set; }
+
+        public Vector3 position
+        {
+            get => _parent == null ? localPosition : _parent.position + localPosition;
+            set => localPosition = _parent == null ? value : value - _parent.position;
+        }
+
+        public Transform parent { get => _parent; set => SetParent(value, true); }
+        public Transform root => _parent == null ? this : _parent.root;
+        public int childCount => children.Count;
+        public Transform GetChild(int index) => children[index];
+
+        public void SetParent(Transform newParent, bool worldPositionStays = true)
+        {
+            if (ReferenceEquals(newParent, _parent)) return;
+            var world = position;
+            _parent?.children.Remove(this);
+            _parent = newParent;
+            _parent?.children.Add(this);
+            if (worldPositionStays) position = world;
+            Engine.RefreshActive(gameObject);
+        }
+
+        internal void AttachRaw(Transform newParent) { _parent = newParent; newParent?.children.Add(this); }
+
+        public Transform Find(string name)
+        {
+            var t = this;
+            foreach (var part in name.Split('/'))
+            {
+                t = t.children.Find(c => c.gameObject.name == part);
+                if (t == null) return null;
+            }
+            return t;
+        }
+
+        public Transform FindChild(string name) => Find(name);
+        public void Rotate(Vector3 eulers) => eulerAngles += eulers;
+        public IEnumerator GetEnumerator() => new List<Transform>(children).GetEnumerator();
+    }
+}
