@@ -806,6 +806,7 @@ public class CreateAll : MonoBehaviour
             summonerPropertyData.selfDef = data.summonerDef;
             summonerPropertyData.selfEffectFight = data.summonerEffectFight;
             summonerPropertyData.summonerAmount = data.summonerAmount;
+            summonerPropertyData.summonerAttackSpeed = data.summonerAttackSpeed;
 
             // The monster is created before its summoners, and the full context is passed along
             // with the split property data.
@@ -903,8 +904,7 @@ public class CreateAll : MonoBehaviour
     // Set values to Monster 
     private void CreateOpponentAndSummoner(List<MonsterAndSummonerContext> contextList)
     {
-        // Same spawning as the ally version, except that this one also copies the summoner attack
-        // speed.
+        // Same spawning as the ally version.
         contextList.ForEach(data =>
         {
             MonsterPreparationData monsterPreparationData = new MonsterPreparationData();

@@ -177,11 +177,13 @@ public class SetMonsterValue : MonoBehaviour
 		MonsterSkillPropertyData monsterSkillPropertyData = new MonsterSkillPropertyData();
 		// Skill 1 copies only buff fields (add att/def). Skills 2 and 3 carry hit fields, and only
 		// skill 2 has a target count.
+		monsterSkillPropertyData.skillLevel01 = monsterAndSummonerContext.skillLevel01;
 		monsterSkillPropertyData.skillUseRatio01 = monsterAndSummonerContext.skillUseRatio01; // skill 1
 		monsterSkillPropertyData.skillPlayTime01 = monsterAndSummonerContext.skillPlayTime01;
 		monsterSkillPropertyData.skillAddAtt01 = monsterAndSummonerContext.skillAddAtt01;
 		monsterSkillPropertyData.skillAddDef01 = monsterAndSummonerContext.skillAddDef01;
 		monsterSkillPropertyData.skillCoolDownValue01 = monsterAndSummonerContext.skillCoolDownValue01;
+		monsterSkillPropertyData.skillLevel02 = monsterAndSummonerContext.skillLevel02;
 		monsterSkillPropertyData.skillUseRatio02 = monsterAndSummonerContext.skillUseRatio02; // skill 2
 		monsterSkillPropertyData.skillHitRatio02 = monsterAndSummonerContext.skillHitRatio02;
 		monsterSkillPropertyData.skillHitCount02 = monsterAndSummonerContext.skillHitCount02;
@@ -191,6 +193,7 @@ public class SetMonsterValue : MonoBehaviour
 		monsterSkillPropertyData.skillRange02 = monsterAndSummonerContext.skillRange02;
 		monsterSkillPropertyData.skillTargetCount02 = monsterAndSummonerContext.skillTargetCount02;
 		monsterSkillPropertyData.skillCoolDownValue02 = monsterAndSummonerContext.skillCoolDownValue02;
+		monsterSkillPropertyData.skillLevel03 = monsterAndSummonerContext.skillLevel03;
 		monsterSkillPropertyData.skillUseRatio03 = monsterAndSummonerContext.skillUseRatio03; // skill 3
 		monsterSkillPropertyData.skillHitRatio03 = monsterAndSummonerContext.skillHitRatio03;
 		monsterSkillPropertyData.skillHitCount03 = monsterAndSummonerContext.skillHitCount03;

@@ -1,0 +1,6 @@
+using System;
+
+public class BattleStartEventArgs : EventArgs
+{
+    public bool IsBattleStart { get; set; }
+}

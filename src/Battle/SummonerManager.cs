@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Creates the summoners; each joins the circle of its formation slot, and so its monster.
+/// </summary>
+public class SummonerManager : MonoBehaviour
+{
+    private BattleContext _battleContext;
+
+    public void CreateSummoner(SummonerPropertyData summonerProperty, Summoner summonerPrefab, GameObject visualPrefab, string summonerName, SideType side, SummonerType type, float unusedA, float unusedB, int unusedC, int formation, Transform hpBarPrefab)
+    {
+        if (!_battleContext)
+        {
+            _battleContext = FindObjectOfType<BattleContext>();
+        }
+        Summoner summoner = Instantiate(summonerPrefab) as Summoner;
+        summoner.gameObject.SetActive(true);
+        summoner.name = summonerName;
+        summoner.Init(_battleContext, summonerProperty, side, type, _battleContext.Circles.allMagicCircle[formation], visualPrefab, hpBarPrefab);
+        _battleContext.AddUnit(summoner, summonerProperty.selfHpCurrent);
+        if (side == SideType.Opponent)
+        {
+            // A linked summoner's share of attack power, as FormationModel counts it.
+            _battleContext.opponentTotalAtt += (summonerProperty.selfHpMax + summonerProperty.selfMp + summonerProperty.selfDef) / 10 * 7;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace NordeLin.Common
+{
+    public interface ICommand
+    {
+        void Execute();
+    }
+}

@@ -1,0 +1,6 @@
+namespace NordeLin.Data.Skill
+{
+    public class SkillInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace NordeLin
+{
+    public enum StatusModifiedColor
+    {
+        Equal,
+        Increase,
+        Decrease
+    }
+}
