@@ -5,7 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Threading;
+using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -50,6 +50,7 @@ namespace UnityEngine
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null) DestroyNow(go);
             objects.Clear(); _coroutines.Clear(); _invokes.Clear(); _doomed.Clear(); _scenes.Clear(); _overlaps.Clear();
             _pendingLoad = -1;
+            MainThread.Clear();
             PlayerPrefs.DeleteAll();
             lock (Debug.Lines) Debug.Lines.Clear();
             lock (Exceptions) Exceptions.Clear();
@@ -59,10 +60,10 @@ namespace UnityEngine
             OnReset?.Invoke();
         }
 
-        static void Frame()
+        static void Frame() => MainThread.Run(FrameBody);
+
+        static void FrameBody()
         {
-            int self = Thread.CurrentThread.IsThreadPoolThread ? 1 : 0;
-            for (int i = 0; i < 100 && (ThreadPool.PendingWorkItemCount > 0 || BusyWorkers() > self); i++) Thread.Sleep(1);
             Time.frameCount++;
             Time.deltaTime = FrameStep * Time.timeScale;
             clock += Time.deltaTime;
@@ -72,6 +73,7 @@ namespace UnityEngine
                 if (FramePump != null)
                     foreach (Action pump in FramePump.GetInvocationList())
                         try { pump(); } catch (Exception e) { Report(e); }
+                MainThread.RunPending();
                 StartPass();
                 foreach (var mb in Running()) if (Alive(mb)) Call(mb, "Update");
                 foreach (var mb in Running()) if (Alive(mb)) Call(mb, "OnGUI");
@@ -90,13 +92,37 @@ namespace UnityEngine
             finally { _inFrame = false; }
         }
 
-        // Work queued or running on the thread pool (other than the stepping thread) gets real time, so frames do not outrun it.
-        static int BusyWorkers()
+        // The engine's main thread as a task scheduler: game code runs inside it, so a task continuation it
+        // attaches (ContinueWith) is queued here and runs on the main thread at the next frame, in step with
+        // the simulated clock, as a reply dispatched back from a worker would.
+        sealed class MainThreadScheduler : TaskScheduler
         {
-            ThreadPool.GetMaxThreads(out int max, out _);
-            ThreadPool.GetAvailableThreads(out int available, out _);
-            return max - available;
+            readonly Queue<Task> _queue = new Queue<Task>();
+
+            public void Run(Action body)
+            {
+                var task = new Task(body);
+                task.RunSynchronously(this);
+                if (task.IsFaulted) throw task.Exception.InnerException;
+            }
+
+            public void RunPending()
+            {
+                for (int i = 0; i < 10000; i++)
+                {
+                    Task next;
+                    lock (_queue) { if (_queue.Count == 0) return; next = _queue.Dequeue(); }
+                    TryExecuteTask(next);
+                }
+            }
+
+            public void Clear() { lock (_queue) _queue.Clear(); }
+            protected override void QueueTask(Task task) { lock (_queue) _queue.Enqueue(task); }
+            protected override bool TryExecuteTaskInline(Task task, bool previouslyQueued) => !previouslyQueued && TryExecuteTask(task);
+            protected override IEnumerable<Task> GetScheduledTasks() { lock (_queue) return _queue.ToArray(); }
         }
+
+        static readonly MainThreadScheduler MainThread = new MainThreadScheduler();
 
         // ---- lifecycle ----
 
@@ -316,7 +342,7 @@ namespace UnityEngine
                 Debug.LogError("Level '" + label + "' couldn't be loaded because it has not been added to the build settings.");
                 return;
             }
-            if (_inFrame) _pendingLoad = index; else Load(index);
+            if (_inFrame) _pendingLoad = index; else MainThread.Run(() => Load(index));
         }
 
         static void Load(int index)
