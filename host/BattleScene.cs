@@ -33,8 +33,8 @@ public static partial class Scenes
         }
 
         // Gives every unset public widget field (GameObject, NGUI widget, Animator) an object of its
-        // own under the component, named after the field.
-        void Widgets(MonoBehaviour owner)
+        // own under the component (or under parent), named after the field.
+        void Widgets(MonoBehaviour owner, Transform parent = null)
         {
             foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
@@ -45,7 +45,7 @@ public static partial class Scenes
                 {
                     continue;
                 }
-                GameObject go = Make(field.Name, owner.transform);
+                GameObject go = Make(field.Name, parent ? parent : owner.transform);
                 field.SetValue(owner, type == typeof(GameObject) ? (object)go : go.AddComponent(type));
             }
         }
@@ -205,13 +205,15 @@ public static partial class Scenes
         {
             hidden.SetActive(false);
         }
-        ServerDataUI serverDataUI = battleUI.gamePlayResultAll.AddComponent<ServerDataUI>();
+        // ServerDataUI stays active (the win reply finds it with FindObjectOfType before the result
+        // panel shows); its widgets are on the panel.
+        ServerDataUI serverDataUI = Part<ServerDataUI>("ServerDataUI", uiObject.transform);
         serverDataUI.allMonsterIconChild = monsterIcon;
         serverDataUI.lootGridChild = lootCell;
         serverDataUI.gamePlayResultPrestige = battleUI.gamePlayResultPrestige;
         serverDataUI.gamePlayResultReward = battleUI.gamePlayResultReward;
         serverDataUI.gamePlayResultMonster = battleUI.gamePlayResultMonster;
-        Widgets(serverDataUI);
+        Widgets(serverDataUI, battleUI.gamePlayResultAll.transform);
         uiObject.SetActive(true);
         Make("HudAnimations").AddComponent<BattleHudAnimations>().battleUI = battleUI;
 

@@ -34,6 +34,9 @@ public static partial class Scenes
 	{
 		foreach (string screen in Screens)
 			Build(screen, typeof(NguiRootContext), GameType(screen + "Model"), GameType(screen + "ViewModel"));
+		IABEventListener billing = Build("IAB", typeof(IABManager), typeof(IABEventListener)).GetComponent<IABEventListener>();
+		for (int i = 0; i < 6; i++)
+			billing.priceList.Add(Build("IAB Price " + i, typeof(UILabel)).GetComponent<UILabel>());
 	}
 
 	static Type GameType(string name)

@@ -62,7 +62,8 @@ public class Monster : BattleUnit
         Vector3 toEnemy = enemies[0].transform.position - transform.position;
         float distance = toEnemy.magnitude;
         _attackWait += Time.deltaTime;
-        if (distance > _preparation.attackDistance)
+        // The margin keeps float rounding from leaving a monster just out of range yet unable to step closer.
+        if (distance > _preparation.attackDistance + 0.01f)
         {
             transform.position += toEnemy / distance * Mathf.Min(_preparation.moveSpeed * Time.deltaTime, distance - _preparation.attackDistance);
         }

@@ -241,13 +241,12 @@ namespace NordeLin {
                 int SkillIndex1 = 0, SkillIndex2 = 0, SkillIndex3 = 0;
                 Dictionary<string, IList<int>> SkillLevelList = x.Skill;
                 ICollection<IList<int>> monsterSkillListValues = SkillLevelList.Values;
+                foreach (IList<int> data in monsterSkillListValues) {
+                    SkillIndex1 = data[0];  
+                    SkillIndex2 = data[1];
+                    SkillIndex3 = data[2];
+                }
                 for (int j = 0; j < 3; ++j) {
-                    foreach (IList<int> data in monsterSkillListValues) {
-                        SkillIndex1 = data[0];  
-                        SkillIndex2 = data[1];
-                        SkillIndex3 = data[2];
-                    }
-
                     if ((j == 0) && (SkillIDList[j] == 0)) SkillIndex1 = 0;
                     else if ((j == 1) && (SkillIDList[j] == 0)) SkillIndex2 = 0;
                     else if ((j == 2) && (SkillIDList[j] == 0)) SkillIndex3 = 0;
@@ -386,13 +385,12 @@ namespace NordeLin {
                 int SkillIndex1 = 0, SkillIndex2 = 0, SkillIndex3 = 0;
                 Dictionary<string, IList<int>> SkillLevelList = x.Skill;
                 ICollection<IList<int>> monsterSkillListValues = SkillLevelList.Values;
+                foreach (IList<int> data in monsterSkillListValues) {
+                    SkillIndex1 = data[0];  
+                    SkillIndex2 = data[1];
+                    SkillIndex3 = data[2];
+                }
                 for (int j = 0; j < 3; ++j) {
-                    foreach (IList<int> data in monsterSkillListValues) {
-                        SkillIndex1 = data[0];  
-                        SkillIndex2 = data[1];
-                        SkillIndex3 = data[2];
-                    }
-
                     if ((j == 0) && (SkillIDList[j] == 0)) SkillIndex1 = 0;
                     else if ((j == 1) && (SkillIDList[j] == 0)) SkillIndex2 = 0;
                     else if ((j == 2) && (SkillIDList[j] == 0)) SkillIndex3 = 0;

@@ -99,16 +99,16 @@ namespace NordeLin
 		{
 			if (count > 0)
 			{
+				int startIndex = newsInfos.Count;
 				for (int i = 0; i < count; i ++)
 				{
-					// Index runs from 0 for every added batch, so a row added when rows already
-					// exist gets an Index that differs from its position.
-					NewsInfoItem newsInfoItem = new NewsInfoItem(){Index = i, Model = this};
+					// Index continues after the rows already present, so it matches the row's position.
+					NewsInfoItem newsInfoItem = new NewsInfoItem(){Index = startIndex + i, Model = this};
 					newsInfos.Add(newsInfoItem);
 					EZData.Collection<NewsRewardItem> newsRewards = newsInfoItem.NewsRewards;
 					for (int j = 0;j < 2; j ++)
 					{
-						NewsRewardItem newsRewardItem = new NewsRewardItem(){RewardKind = 4, RewardIndex = j, NewsIndex = i, Model = this};
+						NewsRewardItem newsRewardItem = new NewsRewardItem(){RewardKind = 4, RewardIndex = j, NewsIndex = startIndex + i, Model = this};
 						newsRewards.Add(newsRewardItem);
 					}
 				}

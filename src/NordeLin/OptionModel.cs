@@ -98,10 +98,12 @@ namespace NordeLin
 		// └  └─┘┘└┘└─┘ ┴ ┴└─┘┘└┘└─┘  ╚  └─┘└─┘└─┘─┴┘└─┘┴└─└─┘└─┘
 		public void SignOut()
 		{
+			_cachedDataManager.SetMailLogout();
 		}
 
 		public void SignIn(string eMail , string passWord)
 		{	
+			_cachedDataManager.MailLogin(eMail , passWord);
 		}
 
 		public void SignUp(string eMail , string passWord)

@@ -188,10 +188,9 @@ namespace NordeLin
 				}
 				chestSwitch = false;
 				chestSwitchObjectId = string.Empty;
-				// This resets itemSwitchIndex, not chestSwitchIndex.
 				if(selectChestIndex == 0)
 				{
-					itemSwitchIndex = -1;
+					chestSwitchIndex = -1;
 				}
 			}
 			

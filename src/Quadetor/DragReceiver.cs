@@ -11,9 +11,9 @@ namespace Quadetor
             Debug.Log("DragReceiver - OnClick()");
         }
 
-        void OnDrageStart()
+        void OnDragStart()
         {
-            Debug.Log("DragReceiver - OnDrageStart()");
+            Debug.Log("DragReceiver - OnDragStart()");
         }
 
         void OnDrag(Vector2 delta)

@@ -110,15 +110,31 @@ namespace Parse
                 user.ObjectId = NewId();
                 Users[name] = new KeyValuePair<string, string>(password, user.ObjectId);
                 _currentUser = user;
+                var made = new List<Dictionary<string, object>>();
                 foreach (var cls in Section("newPlayerRows"))
                     foreach (var row in (List<object>)cls.Value)
                     {
                         var copy = (Dictionary<string, object>)DeepCopy(row);
                         copy["playerId"] = user.ObjectId;
                         Insert(cls.Key, copy);
+                        made.Add(copy);
                     }
+                foreach (var row in made) Link(row, user.ObjectId);
                 return true;
             }
+        }
+
+        // In a new player's row, a string "@Class#n" stands for the objectId of that player's n-th new Class row.
+        static object Link(object v, string playerId)
+        {
+            if (v is string s && s.StartsWith("@") && s.Contains("#"))
+            {
+                var p = s.Substring(1).Split('#');
+                return Rows[p[0]].Where(r => Equals(r["playerId"], playerId)).ElementAt(int.Parse(p[1]))["objectId"];
+            }
+            if (v is Dictionary<string, object> d) foreach (var k in d.Keys.ToList()) d[k] = Link(d[k], playerId);
+            if (v is List<object> l) for (int i = 0; i < l.Count; i++) l[i] = Link(l[i], playerId);
+            return v;
         }
 
         internal static ParseUser LogIn(string name, string password)

@@ -86,7 +86,15 @@ namespace UnityEngine
 
     public static class GUI
     {
-        public static bool Button(Rect position, string text) => false;
+        /// <summary>A test presses a button by its text: the next GUI.Button with that text returns true, once.</summary>
+        public static string Press;
+
+        public static bool Button(Rect position, string text)
+        {
+            if (Press == null || Press != text) return false;
+            Press = null;
+            return true;
+        }
     }
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }

@@ -53,14 +53,14 @@ namespace NordeLin.Common.PlayMaker.Action
             {
                 PlayerBasic playerBasic = dataManger.PlayerBasic;
 
-                DisplayName = playerBasic.DisplayName;
-                Level = playerBasic.Level;
-                CurrentExp = playerBasic.CurrentExp;
-                RemainingAp = playerBasic.RemainingAp;
-                Gold = playerBasic.Gold;
-                Crystal = playerBasic.Crystal;
+                DisplayName.Value = playerBasic.DisplayName;
+                Level.Value = playerBasic.Level;
+                CurrentExp.Value = playerBasic.CurrentExp;
+                RemainingAp.Value = playerBasic.RemainingAp;
+                Gold.Value = playerBasic.Gold;
+                Crystal.Value = playerBasic.Crystal;
 
-                TutorialCompletion = playerBasic.TutorialCompletion;
+                TutorialCompletion.Value = playerBasic.TutorialCompletion;
             }
 
             Finish();
