@@ -49,7 +49,6 @@ namespace Frankfort.Threading
     public interface IThreadWorkerObject
     {
         void ExecuteThreadedWork();
-        void AbortThreadedWork();
     }
 
     public class ThreadPoolScheduler : MonoBehaviour

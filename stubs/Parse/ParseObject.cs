@@ -35,11 +35,7 @@ namespace Parse
         static readonly ConcurrentDictionary<(Type, string), string> FieldKeys = new ConcurrentDictionary<(Type, string), string>();
         internal readonly Dictionary<string, object> Fields = new Dictionary<string, object>();
 
-        public ParseObject() { ClassName = ClassNameOf(GetType()); }
-        public ParseObject(string className) { ClassName = className; }
-
         public string ObjectId { get; internal set; }
-        public string ClassName { get; }
 
         public object this[string key]
         {
@@ -48,7 +44,6 @@ namespace Parse
         }
 
         public T Get<T>(string key) { return (T)ConvertTo(Fields[key], typeof(T)); }
-        public bool ContainsKey(string key) { return Fields.ContainsKey(key); }
 
         protected T GetProperty<T>([CallerMemberName] string propertyName = null)
         {
@@ -76,7 +71,7 @@ namespace Parse
         internal static ParseObject Create(string className)
         {
             Type type;
-            return Subclasses.TryGetValue(className, out type) ? (ParseObject)Activator.CreateInstance(type) : new ParseObject(className);
+            return Subclasses.TryGetValue(className, out type) ? (ParseObject)Activator.CreateInstance(type) : new ParseObject();
         }
 
         string KeyOf(string propertyName)

@@ -36,9 +36,9 @@ namespace HutongGames.PlayMaker
 
     public enum UIHint { Variable }
 
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ActionCategoryAttribute : Attribute { public ActionCategoryAttribute(string category) { Category = category; } public string Category { get; } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class TitleAttribute : Attribute { public TitleAttribute(string text) { Text = text; } public string Text { get; } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class HelpUrlAttribute : Attribute { public HelpUrlAttribute(string url) { Url = url; } public string Url { get; } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class ActionCategoryAttribute : Attribute { public ActionCategoryAttribute(string category) { } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class TitleAttribute : Attribute { public TitleAttribute(string text) { } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class HelpUrlAttribute : Attribute { public HelpUrlAttribute(string url) { } }
     [AttributeUsage(AttributeTargets.Field)] public sealed class RequiredFieldAttribute : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class UIHintAttribute : Attribute { public UIHintAttribute(UIHint hint) { Hint = hint; } public UIHint Hint { get; } }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class UIHintAttribute : Attribute { public UIHintAttribute(UIHint hint) { } }
 }

@@ -15,15 +15,8 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
 
-        public string currentState { get; private set; } = "";
         public bool GetBool(string name) => _parameters.TryGetValue(name, out var v) && v is bool b && b;
         public void SetBool(string name, bool value) => _parameters[name] = value;
-        public int GetInteger(string name) => _parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
-        public void SetInteger(string name, int value) => _parameters[name] = value;
-        public float GetFloat(string name) => _parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
-        public void SetFloat(string name, float value) => _parameters[name] = value;
-        public void SetTrigger(string name) => _parameters[name] = true;
-        public void Play(string stateName) => currentState = stateName;
     }
 
     public class Camera : Behaviour

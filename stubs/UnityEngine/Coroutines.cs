@@ -24,19 +24,12 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
     }
 
-    public class AsyncOperation : YieldInstruction
-    {
-        public bool isDone => true;
-    }
+    public class AsyncOperation : YieldInstruction { }
 
-    // Nothing is downloaded: the request is done at once with no bytes and an error.
+    // Nothing is downloaded: the request is done at once with no bytes.
     public sealed class WWW
     {
-        public WWW(string url) { this.url = url; error = "no network in the engine stand-in: " + url; }
-        public string url { get; }
-        public string error { get; }
-        public bool isDone => true;
+        public WWW(string url) { }
         public byte[] bytes => new byte[0];
-        public string text => "";
     }
 }

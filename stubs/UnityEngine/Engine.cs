@@ -56,7 +56,7 @@ namespace UnityEngine
             lock (Exceptions) Exceptions.Clear();
             clock = 0; FrameStep = 1f / 30f;
             Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
-            Application.loadedLevel = -1; Application.loadedLevelName = "";
+            Application.loadedLevelName = "";
             OnReset?.Invoke();
         }
 
@@ -284,8 +284,6 @@ namespace UnityEngine
 
         internal static void AddInvoke(MonoBehaviour target, string method, float delay) => _invokes.Add((target, method, clock + delay));
 
-        internal static void CancelInvokes(MonoBehaviour target) => _invokes.RemoveAll(i => ReferenceEquals(i.target, target));
-
         static void InvokePass()
         {
             var due = _invokes.FindAll(i => i.due <= clock + Epsilon);
@@ -348,7 +346,6 @@ namespace UnityEngine
         static void Load(int index)
         {
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null && !go.kept) DestroyNow(go);
-            Application.loadedLevel = index;
             Application.loadedLevelName = _scenes[index].name;
             try { _scenes[index].build(); } catch (Exception e) { Report(e); }
             foreach (var go in objects.ToArray())
@@ -411,7 +408,7 @@ namespace UnityEngine
             foreach (var child in go.transform.children) Subtree(child.gameObject, all);
         }
 
-        internal static Object Clone(Object original, Vector3? position, Quaternion rotation = default)
+        internal static Object Clone(Object original)
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
             if (!(original is GameObject) && !(original is Component))
@@ -425,8 +422,7 @@ namespace UnityEngine
             var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             var root = CloneTree(source, null, map);
             root.name = source.name + "(Clone)";
-            root.transform.localPosition = position ?? source.transform.position;
-            if (position.HasValue) root.transform.rotation = rotation;
+            root.transform.localPosition = source.transform.position;
             foreach (var pair in map)
                 if (pair.Key is Component c && !(c is Transform))
                 {

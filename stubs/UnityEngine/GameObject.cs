@@ -14,8 +14,6 @@ namespace UnityEngine
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -30,8 +28,6 @@ namespace UnityEngine
             active = value;
             Engine.RefreshActive(this);
         }
-
-        public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
@@ -52,31 +48,18 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponents<T>()
-        {
-            var list = new List<T>();
-            foreach (var c in components) if (c is T t) list.Add(t);
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>()
         {
-            var all = GetComponentsInChildren<T>();
-            return all.Length > 0 ? all[0] : default;
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
             var list = new List<T>();
-            Collect(transform, includeInactive, list);
-            return list.ToArray();
+            Collect(transform, list);
+            return list.Count > 0 ? list[0] : default;
         }
 
-        static void Collect<T>(Transform t, bool includeInactive, List<T> list)
+        static void Collect<T>(Transform t, List<T> list)
         {
-            if (!includeInactive && !t.gameObject.activeInHierarchy) return;
+            if (!t.gameObject.activeInHierarchy) return;
             foreach (var c in t.gameObject.components) if (c is T x) list.Add(x);
-            foreach (var child in t.children) Collect(child, includeInactive, list);
+            foreach (var child in t.children) Collect(child, list);
         }
 
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
@@ -89,8 +72,6 @@ namespace UnityEngine
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
         public static GameObject Find(string name)
         {

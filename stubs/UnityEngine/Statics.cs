@@ -40,8 +40,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => Set(key, value);
         public static void SetFloat(string key, float value) => Set(key, value);
         public static void SetString(string key, string value) => Set(key, value);
-        public static bool HasKey(string key) { lock (_values) return _values.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (_values) _values.Remove(key); }
         public static void DeleteAll() { lock (_values) _values.Clear(); }
 
         static T Get<T>(string key, T defaultValue)
@@ -54,7 +52,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static int loadedLevel { get; internal set; } = -1;
         public static string loadedLevelName { get; internal set; } = "";
 
         public static string persistentDataPath
@@ -97,5 +94,5 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
+    public enum KeyCode { Return = 13 }
 }

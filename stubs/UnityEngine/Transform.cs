@@ -20,21 +20,24 @@ namespace UnityEngine
             set => localPosition = _parent == null ? value : value - _parent.position;
         }
 
-        public Transform parent { get => _parent; set => SetParent(value, true); }
+        public Transform parent
+        {
+            get => _parent;
+            set
+            {
+                if (ReferenceEquals(value, _parent)) return;
+                var world = position;
+                _parent?.children.Remove(this);
+                _parent = value;
+                _parent?.children.Add(this);
+                position = world;
+                Engine.RefreshActive(gameObject);
+            }
+        }
+
         public Transform root => _parent == null ? this : _parent.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
-
-        public void SetParent(Transform newParent, bool worldPositionStays = true)
-        {
-            if (ReferenceEquals(newParent, _parent)) return;
-            var world = position;
-            _parent?.children.Remove(this);
-            _parent = newParent;
-            _parent?.children.Add(this);
-            if (worldPositionStays) position = world;
-            Engine.RefreshActive(gameObject);
-        }
 
         internal void AttachRaw(Transform newParent) { _parent = newParent; newParent?.children.Add(this); }
 
