@@ -136,6 +136,10 @@ public static partial class Scenes
 
         MonsterIconTemplate monsterIcon = Make("MonsterIcon", prefabs).AddComponent<MonsterIconTemplate>();
         Widgets(monsterIcon);
+        foreach (GameObject hidden in new[] { monsterIcon.iconGameObject, monsterIcon.levelUpGameObject, monsterIcon.levelGameObject })
+        {
+            hidden.SetActive(false);
+        }
         GameObject lootCell = Make("LootCell", prefabs);
         Part<UISprite>("Loot", lootCell.transform);
         Part<UILabel>("Amount", lootCell.transform);

@@ -65,13 +65,11 @@ public class EasyTouchManager : MonoBehaviour
             // and the default size 4 is used.
             battleCamera = PlayerPrefs.GetFloat("BattleCamera");
 
-            // A stored value exactly equal to zoomMinValue or zoomMaxValue matches none of these
-            // branches, so the camera stays at its scene size and no easing starts.
             if (battleCamera == 0)
             {
                 mainCamera.orthographicSize = 4f;
             }
-            else if (battleCamera > zoomMinValue && battleCamera < zoomMaxValue)
+            else if (battleCamera >= zoomMinValue && battleCamera <= zoomMaxValue)
             {
                 canZoomCamera = true;
             }
@@ -94,7 +92,7 @@ public class EasyTouchManager : MonoBehaviour
     {
         if (canZoomCamera)
         {
-            if (battleCamera > zoomMinValue && battleCamera < zoomMaxValue)
+            if (battleCamera >= zoomMinValue && battleCamera <= zoomMaxValue)
             {
                 // Lerp by deltaTime closes a fraction of the remaining gap each frame, so the
                 // exact-equality check below may take many frames to become true.

@@ -28,9 +28,9 @@ public class BattleTests
 		return GameTestHost.Find<BattleContext>();
 	}
 
-	/// <summary>A named legion (past the battle tutorial) whose formation monster has the given level and mark picks
+	/// <summary>A named legion (past the battle tutorial) whose formation monster has the given level and mark (the level-1 monster joins it if asked) picks
 	/// stage 1 of level 1 in the mode (elite: the legion has opened it) and starts it; the Battle scene has run its first frame.</summary>
-	static DataManager StartPlayerBattle(int monsterLevel, int mark, ELevelMode mode, bool autoStart = false)
+	static DataManager StartPlayerBattle(int monsterLevel, int mark, ELevelMode mode, bool autoStart = false, bool withLevelOneMonster = false)
 	{
 		DataManager data = GameTestHost.StartGame();
 		data.PlayerBasic["displayName"] = "Legion";
@@ -39,6 +39,7 @@ public class BattleTests
 		PlayerOwnedMonster monster = data.GetPlayerInFormationMonsterList().Single();
 		monster["basicLevel"] = monsterLevel;
 		monster["mark"] = mark;
+		data.PlayerOwnedMonsterCollection.Datas.Single(m => m != monster)["formationAssigned"] = withLevelOneMonster;
 		if (mode == ELevelMode.Elite)
 		{
 			PlayerStageRecord elite = new PlayerStageRecord();
@@ -140,6 +141,15 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void TheResultPanelBadgesOnlyTheMonstersThatTheStagesExpLevels()
+	{
+		StartPlayerBattle(20, 1, ELevelMode.Normal, false, true);
+		Transform icons = GameTestHost.Find<ServerDataUI>().allMonsterIcon.transform;
+		Assert.Equal(new[] { ("20", false), ("2", true) }, Enumerable.Range(0, icons.childCount)
+			.Select(i => icons.GetChild(i).GetComponent<MonsterIconTemplate>()).Select(i => (i.levelString.text, i.levelUpGameObject.activeSelf)));
+	}
+
+	[Fact]
 	public void APlayersLossShowsTheLosePanelAndSendsNothing()
 	{
 		DataManager data = StartPlayerBattle(1, 0, ELevelMode.Elite);
@@ -213,17 +223,21 @@ public class BattleTests
 	[Fact]
 	public void TheBattleCameraRestoresAndSavesItsZoomAndMovesOnlyDuringTheBattle()
 	{
-		Engine.Reset();
-		Scenes.RegisterAll();
-		PlayerPrefs.SetFloat("BattleCamera", 4.5f);
-		Application.LoadLevel("Battle");
-		Camera camera = Camera.main;
+		Camera camera = null;
+		// The saved zoom comes back on the next load, the limits as the sizes between them.
+		foreach (float saved in new[] { 3f, 5f, 4.5f })
+		{
+			Engine.Reset();
+			Scenes.RegisterAll();
+			PlayerPrefs.SetFloat("BattleCamera", saved);
+			Application.LoadLevel("Battle");
+			camera = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
+			Assert.True(Engine.RunUntil(() => Math.Abs(camera.orthographicSize - saved) < 0.01f, 300), "saved " + saved + ", shows " + camera.orthographicSize);
+		}
 		BattleContext battle = GameTestHost.Find<BattleContext>();
 		string atStart = null, atOver = null;
-		Engine.Step(60);
 		battle.BattleStart += (sender, e) => atStart = PlayMakerFSM.BroadcastHistory.Last();
 		battle.BattleOver += (sender, e) => atOver = PlayMakerFSM.BroadcastHistory.Last();
-		Assert.InRange(camera.orthographicSize, 4.5f, 4.7f);
 
 		float size = camera.orthographicSize;
 		EasyTouch.Raise("On_PinchIn", new Gesture { deltaPinch = 50 });

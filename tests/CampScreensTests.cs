@@ -278,19 +278,22 @@ public class CampScreensTests
 		GameTestHost.StartGame();
 		OptionHudContext options = GameTestHost.Find<OptionViewModel>().HudContext;
 
+		// Each reply ends the 30-s wait: no NeedConnect follows.
+		new A.SignIn { EMailAddress = "me@example.com", PassWord = "secret" }.OnEnter();
+		Engine.Step(40 * 30);
+		Assert.Equal("secret", LastCall("MailLogin")["LoginWord"]);
+		Assert.Equal((1, "me@example.com"), (options.SignState, options.MailAddressSignIn));
+		options.SignOut();
+		Engine.Step(40 * 30);
+		Assert.Equal((1, 0), (CallCount("MailLogout"), options.SignState));
+		Assert.False(Said("NeedConnect"));
+
 		new A.SignUp { EMailAddress = "me@example.com", PassWord = "secret" }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Option/ SignUpConfirm");
 		Assert.Equal("me@example.com", LastCall("MailSet")["email"]);
 		Assert.Equal("secret", LastCall("MailSet")["LoginWord"]);
 		Assert.Equal(1, options.SignState);
 		Assert.Equal("me@example.com", options.MailAddressSignUp);
-
-		new A.SignIn { EMailAddress = "me@example.com", PassWord = "secret" }.OnEnter();
-		Engine.Step(3);
-		Assert.Equal("secret", LastCall("MailLogin")["LoginWord"]);
-		options.SignOut();
-		Engine.Step(3);
-		Assert.Equal(1, CallCount("MailLogout"));
 
 		new A.SubmitFeedback { IssueType = 2, IssueText = "The map is slow" }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Common/ Feedback/Submitted");

@@ -110,6 +110,7 @@ public class StageTests
 		StageSelectionHudContext stages = OpenLevel(0);
 		stages.StageInfos.GetItem(0).SelectStage();
 		PlayerPrefs.SetInt("TutorialBattleStep", 1); // the battle tutorial is behind this player (the tutorial FSM sets it)
+		GameTestHost.Find<NewsViewModel>().HudContext.NewsInfos.GetItem(0).SelectNews();
 
 		int seen = PlayMakerFSM.BroadcastHistory.Count;
 		stages.StartBattling();
@@ -141,6 +142,13 @@ public class StageTests
 		var serverRecord = dataManager.GetPlayerStageRecord(1, 0, 1).Single();
 		StageInfoItem first = stagesAgain.StageInfos.GetItem(0);
 		Assert.Equal((true, serverRecord.WinCount, "Star_00"), (first.Unlocked, first.RemainingBattleCount, first.RankAtlasName));
+
+		// The news is asked for again: the inbox holds the read, unclaimed row, and its claim still works.
+		Assert.True(Engine.RunUntil(() => GameTestHost.Find<NewsViewModel>().HudContext.NewsInfos.Count == 1, 300), "the news was not queried again");
+		NewsInfoItem news = GameTestHost.Find<NewsViewModel>().HudContext.NewsInfos.GetItem(0);
+		Assert.Equal(("Welcome", 1, false, true), (news.Name, news.IsOpen, news.IsGet, GameTestHost.Find<BasicInfoViewModel>().HudContext.HasNews));
+		news.GetNewsReward();
+		GameTestHost.RunUntilBroadcast("News/ RewardClaimConfirm");
 		Assert.Empty(Engine.Exceptions);
 	}
 

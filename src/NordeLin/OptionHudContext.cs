@@ -4,7 +4,7 @@ using EZData;
 namespace NordeLin
 {
 	/// <summary>
-	/// Binding context of the options panel; SignState is set to 1 once sign-up is done.
+	/// Binding context of the options panel; SignState is set to 1 once sign-up or sign-in is done and to 0 after sign-out.
 	/// </summary>
 	public class OptionHudContext : Context
 	{

@@ -103,6 +103,7 @@ namespace NordeLin
 
 		public void SignIn(string eMail , string passWord)
 		{	
+			HudContext.MailAddressSignIn = eMail;
 			_cachedDataManager.MailLogin(eMail , passWord);
 		}
 
@@ -143,6 +144,16 @@ namespace NordeLin
 		public void SignUpOk()
 		{
 			HudContext.SignState = 1;
+		}
+
+		public void SignInOk()
+		{
+			HudContext.SignState = 1;
+		}
+
+		public void SignOutOk()
+		{
+			HudContext.SignState = 0;
 		}
 	}
 }

@@ -97,12 +97,6 @@ namespace NordeLin.Common
         /// Lets DataReset be requested only on the first PlayerBasicRetrieved of this instance.
         /// </summary>
         private bool dataResetSwitch = true;
-        /// <summary>
-        /// News requests are sent at most once per instance, even though PlayerBasic may be
-        /// retrieved again.
-        /// </summary>
-        private bool postNewsSwitch = true;
-        private bool PlayerNewsSwitch = true;
 
         /// <summary>
         /// Set when AllData.zip is absent from persistentDataPath.
@@ -553,13 +547,11 @@ namespace NordeLin.Common
             _remoteManager.PostNewsRetrieved -= HandlePostNewsRetrieved;
             _remoteManager.PostNewsRetrieved += HandlePostNewsRetrieved;
 
-            // Post news and player news are requested only on the first pass, although their
-            // handlers are re-attached every time.
-            if (postNewsSwitch) { _remoteManager.RequestPostNews(); postNewsSwitch = false; } // one request is enough
+            _remoteManager.RequestPostNews();
 
             _remoteManager.PlayerNewsRetrieved -= HandlePlayerNewsRetrieved;
             _remoteManager.PlayerNewsRetrieved += HandlePlayerNewsRetrieved;
-            if (PlayerNewsSwitch) { _remoteManager.RequestPlayerNews(); PlayerNewsSwitch = false; }
+            _remoteManager.RequestPlayerNews();
 
             _remoteManager.PlayerRefreshedMonsterRetrieved -= HandlePlayerRefreshedMonsterRetrieved;
             _remoteManager.PlayerRefreshedMonsterRetrieved += HandlePlayerRefreshedMonsterRetrieved;
@@ -1964,10 +1956,28 @@ namespace NordeLin.Common
 
         private void HandleMailLogin_Success(object sender, MailLogin_SuccessEventArgs e)
         {
+            if (_connectToServerCounter < 30f)
+            {
+                _startConnectToServer = false;
+                OptionModel optionModel = FindObjectOfType<OptionModel>();
+                if (optionModel != null)
+                {
+                    optionModel.SignInOk();
+                }
+            }
         }
 
         private void HandleMailLogout_Success(object sender, MailLogout_SuccessEventArgs e)
         {
+            if (_connectToServerCounter < 30f)
+            {
+                _startConnectToServer = false;
+                OptionModel optionModel = FindObjectOfType<OptionModel>();
+                if (optionModel != null)
+                {
+                    optionModel.SignOutOk();
+                }
+            }
         }
 
         /// <summary>
