@@ -3,7 +3,7 @@ using System.Linq;
 
 /// <summary>
 /// Battle values per monster of MonsterAbilityDB (MonsterAttackType 0 near, 1 far, 2 charge, else magic).
-/// The sheet rows are not in the source: the entries hold placeholder values (README) until Update brings the rows.
+/// The sheet rows are not in the source: the entries hold placeholder values.
 /// </summary>
 public class BattleMonsterAbilityDB : GoogleDBTable
 {
@@ -20,7 +20,6 @@ public class BattleMonsterAbilityDB : GoogleDBTable
 		R81 = 80587, R82 = 80588, R83 = 80589, R84 = 80590, R85 = 80591, R86 = 80592, R87 = 80593, R88 = 80594, R89 = 80595, R90 = 80617,
 	}
 
-	public BattleMonsterAbilityDBID Id { get; set; }
 	public int MonsterID { get; set; }
 	public int VisualIndex { get; set; }
 	public float MoveSpeed { get; set; }
@@ -36,56 +35,7 @@ public class BattleMonsterAbilityDB : GoogleDBTable
 	public float AttackRangeMaxAngle { get; set; }
 	public float ResummonTime { get; set; }
 
-	private static Dictionary<BattleMonsterAbilityDBID, BattleMonsterAbilityDB> _db = Rows<BattleMonsterAbilityDBID, BattleMonsterAbilityDB>((id, k) => new BattleMonsterAbilityDB { Id = id, MonsterID = MonsterAbilityDB.db.Values.ElementAt(k).MonsterID, MoveSpeed = 1f, AttackSpeed = 1f, AttackRangeLongest = 2f });
-
-	public static BattleMonsterAbilityDB Get(BattleMonsterAbilityDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static BattleMonsterAbilityDB Get(int index)
-	{
-		return Get((BattleMonsterAbilityDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (BattleMonsterAbilityDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<BattleMonsterAbilityDBID> GetEnumerator()
-	{
-		foreach (BattleMonsterAbilityDBID index in System.Enum.GetValues(typeof(BattleMonsterAbilityDBID)))
-			yield return index;
-	}
-
-	public static BattleMonsterAbilityDB GetRandom()
-	{
-		BattleMonsterAbilityDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<BattleMonsterAbilityDBID, BattleMonsterAbilityDB> _db = Rows<BattleMonsterAbilityDBID, BattleMonsterAbilityDB>((id, k) => new BattleMonsterAbilityDB { MonsterID = MonsterAbilityDB.db.Values.ElementAt(k).MonsterID, MoveSpeed = 1f, AttackSpeed = 1f, AttackRangeLongest = 2f });
 
 	public static Dictionary<BattleMonsterAbilityDBID, BattleMonsterAbilityDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		MonsterID = int.Parse(data[row][1]);
-		VisualIndex = int.Parse(data[row][2]);
-		MoveSpeed = float.Parse(data[row][3]);
-		AttackSpeed = float.Parse(data[row][4]);
-		MonsterAttackType = int.Parse(data[row][5]);
-		FormationTarget = int.Parse(data[row][6]);
-		CloserTarget = int.Parse(data[row][7]);
-		MonsterType = int.Parse(data[row][8]);
-		SummonerType = int.Parse(data[row][9]);
-		ChangeRate = float.Parse(data[row][10]);
-		AttackRangeLongest = float.Parse(data[row][11]);
-		AttackRangeShortest = float.Parse(data[row][12]);
-		AttackRangeMaxAngle = float.Parse(data[row][13]);
-		ResummonTime = float.Parse(data[row][14]);
-	}
 }

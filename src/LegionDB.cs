@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using System.Linq;
 
 /// <summary>
-/// Legion level table. The sheet rows are not in the source: the entries hold placeholder values (README) until Update brings the rows.
+/// Legion level table. The sheet rows are not in the source: the entries hold placeholder values.
 /// </summary>
 public class LegionDB : GoogleDBTable
 {
@@ -20,54 +19,13 @@ public class LegionDB : GoogleDBTable
 		R91 = 80618, R92 = 80619, R93 = 80620, R94 = 80621, R95 = 80622, R96 = 80623, R97 = 80624, R98 = 80625, R99 = 80626, R100 = 2491487,
 	}
 
-	public LegionDBID Id { get; set; }
 	public int LegionLevel { get; set; }
 	public int LegionEXP { get; set; }
 	public int MonsterOwnLimit { get; set; }
 	public int MonsterDeployableLimit { get; set; }
 	public int SummonerLevelLimit { get; set; }
 
-	private static Dictionary<LegionDBID, LegionDB> _db = Rows<LegionDBID, LegionDB>((id, k) => new LegionDB { Id = id, LegionLevel = k + 1, LegionEXP = 100 * (k + 1), MonsterOwnLimit = 50, MonsterDeployableLimit = 25, SummonerLevelLimit = 100 });
-
-	public static LegionDB Get(LegionDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static LegionDB Get(int index)
-	{
-		return Get((LegionDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (LegionDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<LegionDBID> GetEnumerator()
-	{
-		foreach (LegionDBID index in System.Enum.GetValues(typeof(LegionDBID)))
-			yield return index;
-	}
-
-	public static LegionDB GetRandom()
-	{
-		LegionDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<LegionDBID, LegionDB> _db = Rows<LegionDBID, LegionDB>((id, k) => new LegionDB { LegionLevel = k + 1, LegionEXP = 100 * (k + 1), MonsterOwnLimit = 50, MonsterDeployableLimit = 25, SummonerLevelLimit = 100 });
 
 	public static Dictionary<LegionDBID, LegionDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		LegionLevel = int.Parse(data[row][1]);
-		LegionEXP = int.Parse(data[row][2]);
-		MonsterOwnLimit = int.Parse(data[row][3]);
-		MonsterDeployableLimit = int.Parse(data[row][4]);
-		SummonerLevelLimit = int.Parse(data[row][5]);
-	}
 }

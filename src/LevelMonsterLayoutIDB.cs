@@ -5,8 +5,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// Monster layout of level 1. The sheet rows are not in the source: the entries hold placeholders (README) until Update
-/// brings the rows: 2 modes x 10 stages x 25 positions in row order, position 0 of each stage holding one level-1 monster.
+/// Monster layout of level 1. The sheet rows are not in the source; the entries hold placeholders:
+/// 2 modes x 10 stages x 25 positions in row order, position 0 of each stage holding one level-1 monster.
 /// </summary>
 public partial class LevelMonsterLayoutIDB : GoogleDBTable {
 	/// <summary>
@@ -70,7 +70,6 @@ public partial class LevelMonsterLayoutIDB : GoogleDBTable {
 		R491 = 2494650, R492 = 2494651, R493 = 2494652, R494 = 2494653, R495 = 2494654, R496 = 2494655, R497 = 2494656, R498 = 2494657, R499 = 2494658, R500 = 2495331,
 	}
 
-	public LevelMonsterLayoutIDBID Id { get; set; }
 	public int Mode { get; set; }
 	public int Level { get; set; }
 	public int Stage { get; set; }
@@ -90,60 +89,7 @@ public partial class LevelMonsterLayoutIDB : GoogleDBTable {
 	public int SummonerLv { get; set; }
 	public int SummonerArraySize { get; set; }
 
-	private static Dictionary<LevelMonsterLayoutIDBID, LevelMonsterLayoutIDB> _db = Rows<LevelMonsterLayoutIDBID, LevelMonsterLayoutIDB>((id, k) => new LevelMonsterLayoutIDB { Id = id, Mode = k / 250, Level = 1, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
-
-	public static LevelMonsterLayoutIDB Get(LevelMonsterLayoutIDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static LevelMonsterLayoutIDB Get(int index)
-	{
-		return Get((LevelMonsterLayoutIDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (LevelMonsterLayoutIDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<LevelMonsterLayoutIDBID> GetEnumerator()
-	{
-		foreach (LevelMonsterLayoutIDBID index in System.Enum.GetValues(typeof(LevelMonsterLayoutIDBID)))
-			yield return index;
-	}
-
-	public static LevelMonsterLayoutIDB GetRandom()
-	{
-		LevelMonsterLayoutIDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<LevelMonsterLayoutIDBID, LevelMonsterLayoutIDB> _db = Rows<LevelMonsterLayoutIDBID, LevelMonsterLayoutIDB>((id, k) => new LevelMonsterLayoutIDB { Mode = k / 250, Level = 1, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
 	public static Dictionary<LevelMonsterLayoutIDBID, LevelMonsterLayoutIDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		Mode = int.Parse(data[row][1]);
-		Level = int.Parse(data[row][2]);
-		Stage = int.Parse(data[row][3]);
-		Position = int.Parse(data[row][4]);
-		MonsterType = int.Parse(data[row][5]);
-		MonsterLv = int.Parse(data[row][6]);
-		GearSlot1 = int.Parse(data[row][7]);
-		GearSlot2 = int.Parse(data[row][8]);
-		GearSlot3 = int.Parse(data[row][9]);
-		GearSlot4 = int.Parse(data[row][10]);
-		GearSlot5 = int.Parse(data[row][11]);
-		GearSlot6 = int.Parse(data[row][12]);
-		SkillLv1 = int.Parse(data[row][13]);
-		SkillLv2 = int.Parse(data[row][14]);
-		SkillLv3 = int.Parse(data[row][15]);
-		SummonerType = int.Parse(data[row][16]);
-		SummonerLv = int.Parse(data[row][17]);
-		SummonerArraySize = int.Parse(data[row][18]);
-	}
 }

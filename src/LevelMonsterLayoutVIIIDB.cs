@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// Monster layout of level 8. The sheet rows are not in the source: the entries hold placeholders (README) until Update
-/// brings the rows: 2 modes x 10 stages x 25 positions in row order, position 0 of each stage holding one level-1 monster.
+/// Monster layout of level 8. The sheet rows are not in the source; the entries hold placeholders:
+/// 2 modes x 10 stages x 25 positions in row order, position 0 of each stage holding one level-1 monster.
 /// </summary>
 public class LevelMonsterLayoutVIIIDB : GoogleDBTable
 {
@@ -61,7 +61,6 @@ public class LevelMonsterLayoutVIIIDB : GoogleDBTable
 		R493 = 2494652, R494 = 2494653, R495 = 2494654, R496 = 2494655, R497 = 2494656, R498 = 2494657, R499 = 2494658, R500 = 2495331,
 	}
 
-	public LevelMonsterLayoutVIIIDBID Id { get; set; }
 	public int Mode { get; set; }
 	public int Level { get; set; }
 	public int Stage { get; set; }
@@ -81,60 +80,7 @@ public class LevelMonsterLayoutVIIIDB : GoogleDBTable
 	public int SummonerLv { get; set; }
 	public int SummonerArraySize { get; set; }
 
-	private static Dictionary<LevelMonsterLayoutVIIIDBID, LevelMonsterLayoutVIIIDB> _db = Rows<LevelMonsterLayoutVIIIDBID, LevelMonsterLayoutVIIIDB>((id, k) => new LevelMonsterLayoutVIIIDB { Id = id, Mode = k / 250, Level = 8, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
-
-	public static LevelMonsterLayoutVIIIDB Get(LevelMonsterLayoutVIIIDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static LevelMonsterLayoutVIIIDB Get(int index)
-	{
-		return Get((LevelMonsterLayoutVIIIDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (LevelMonsterLayoutVIIIDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<LevelMonsterLayoutVIIIDBID> GetEnumerator()
-	{
-		foreach (LevelMonsterLayoutVIIIDBID index in System.Enum.GetValues(typeof(LevelMonsterLayoutVIIIDBID)))
-			yield return index;
-	}
-
-	public static LevelMonsterLayoutVIIIDB GetRandom()
-	{
-		LevelMonsterLayoutVIIIDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<LevelMonsterLayoutVIIIDBID, LevelMonsterLayoutVIIIDB> _db = Rows<LevelMonsterLayoutVIIIDBID, LevelMonsterLayoutVIIIDB>((id, k) => new LevelMonsterLayoutVIIIDB { Mode = k / 250, Level = 8, Stage = k / 25 % 10 + 1, Position = k % 25, MonsterType = k % 25 == 0 ? MonsterAbilityDB.db.Values.First().MonsterID : 0, MonsterLv = k % 25 == 0 ? 1 : 0 });
 
 	public static Dictionary<LevelMonsterLayoutVIIIDBID, LevelMonsterLayoutVIIIDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		Mode = int.Parse(data[row][1]);
-		Level = int.Parse(data[row][2]);
-		Stage = int.Parse(data[row][3]);
-		Position = int.Parse(data[row][4]);
-		MonsterType = int.Parse(data[row][5]);
-		MonsterLv = int.Parse(data[row][6]);
-		GearSlot1 = int.Parse(data[row][7]);
-		GearSlot2 = int.Parse(data[row][8]);
-		GearSlot3 = int.Parse(data[row][9]);
-		GearSlot4 = int.Parse(data[row][10]);
-		GearSlot5 = int.Parse(data[row][11]);
-		GearSlot6 = int.Parse(data[row][12]);
-		SkillLv1 = int.Parse(data[row][13]);
-		SkillLv2 = int.Parse(data[row][14]);
-		SkillLv3 = int.Parse(data[row][15]);
-		SummonerType = int.Parse(data[row][16]);
-		SummonerLv = int.Parse(data[row][17]);
-		SummonerArraySize = int.Parse(data[row][18]);
-	}
 }

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using System.Linq;
 
 /// <summary>
-/// Star rewards per level and mode. The sheet rows are not in the source: the entries hold placeholder values (README) until Update brings the rows.
+/// Star rewards per level and mode. The sheet rows are not in the source: the entries hold placeholder values.
 /// </summary>
 public class LevelStarBonusDB : GoogleDBTable
 {
@@ -12,7 +11,6 @@ public class LevelStarBonusDB : GoogleDBTable
 		R11 = 80370, R12 = 80371, R13 = 80372, R14 = 80373, R15 = 80374, R16 = 80375, R17 = 80376, R18 = 80377, R19 = 80378, R20 = 80400,
 	}
 
-	public LevelStarBonusDBID Id { get; set; }
 	public int LevelMode { get; set; }
 	public int LevelID { get; set; }
 	public int OwnedStarClaim1 { get; set; }
@@ -29,57 +27,7 @@ public class LevelStarBonusDB : GoogleDBTable
 	public int Claim3Bonus2ID { get; set; }
 	public int Claim3Bonus2Amount { get; set; }
 
-	private static Dictionary<LevelStarBonusDBID, LevelStarBonusDB> _db = Rows<LevelStarBonusDBID, LevelStarBonusDB>((id, k) => new LevelStarBonusDB { Id = id, LevelMode = k / 10, LevelID = k % 10 + 1, OwnedStarClaim1 = 10, OwnedStarClaim2 = 20, OwnedStarClaim3 = 30, Claim1Bonus1ID = 91000, Claim1Bonus1Amount = 100, Claim2Bonus1ID = 91000, Claim2Bonus1Amount = 100, Claim2Bonus2ID = 91000, Claim2Bonus2Amount = 100, Claim3Bonus1ID = 91000, Claim3Bonus1Amount = 100, Claim3Bonus2ID = 91000, Claim3Bonus2Amount = 100 });
-
-	public static LevelStarBonusDB Get(LevelStarBonusDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static LevelStarBonusDB Get(int index)
-	{
-		return Get((LevelStarBonusDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (LevelStarBonusDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<LevelStarBonusDBID> GetEnumerator()
-	{
-		foreach (LevelStarBonusDBID index in System.Enum.GetValues(typeof(LevelStarBonusDBID)))
-			yield return index;
-	}
-
-	public static LevelStarBonusDB GetRandom()
-	{
-		LevelStarBonusDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<LevelStarBonusDBID, LevelStarBonusDB> _db = Rows<LevelStarBonusDBID, LevelStarBonusDB>((id, k) => new LevelStarBonusDB { LevelMode = k / 10, LevelID = k % 10 + 1, OwnedStarClaim1 = 10, OwnedStarClaim2 = 20, OwnedStarClaim3 = 30, Claim1Bonus1ID = 91000, Claim1Bonus1Amount = 100, Claim2Bonus1ID = 91000, Claim2Bonus1Amount = 100, Claim2Bonus2ID = 91000, Claim2Bonus2Amount = 100, Claim3Bonus1ID = 91000, Claim3Bonus1Amount = 100, Claim3Bonus2ID = 91000, Claim3Bonus2Amount = 100 });
 
 	public static Dictionary<LevelStarBonusDBID, LevelStarBonusDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		LevelMode = int.Parse(data[row][1]);
-		LevelID = int.Parse(data[row][2]);
-		OwnedStarClaim1 = int.Parse(data[row][3]);
-		OwnedStarClaim2 = int.Parse(data[row][4]);
-		OwnedStarClaim3 = int.Parse(data[row][5]);
-		Claim1Bonus1ID = int.Parse(data[row][6]);
-		Claim1Bonus1Amount = int.Parse(data[row][7]);
-		Claim2Bonus1ID = int.Parse(data[row][8]);
-		Claim2Bonus1Amount = int.Parse(data[row][9]);
-		Claim2Bonus2ID = int.Parse(data[row][10]);
-		Claim2Bonus2Amount = int.Parse(data[row][11]);
-		Claim3Bonus1ID = int.Parse(data[row][12]);
-		Claim3Bonus1Amount = int.Parse(data[row][13]);
-		Claim3Bonus2ID = int.Parse(data[row][14]);
-		Claim3Bonus2Amount = int.Parse(data[row][15]);
-	}
 }

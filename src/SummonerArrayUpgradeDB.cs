@@ -3,7 +3,7 @@ using System.Linq;
 
 /// <summary>
 /// Summoner array size upgrades (sizes 1..9 to the next) per summoner of SummonerAbilityDB.
-/// The sheet rows are not in the source: the entries hold placeholder values (README) until Update brings the rows.
+/// The sheet rows are not in the source: the entries hold placeholder values.
 /// </summary>
 public class SummonerArrayUpgradeDB : GoogleDBTable
 {
@@ -25,7 +25,6 @@ public class SummonerArrayUpgradeDB : GoogleDBTable
 		R131 = 2491581, R132 = 2491582, R133 = 2491583, R134 = 2491584, R135 = 2491585,
 	}
 
-	public SummonerArrayUpgradeDBID Id { get; set; }
 	public int SummonerID { get; set; }
 	public int CurrentSize { get; set; }
 	public int UpgradeSize { get; set; }
@@ -35,50 +34,7 @@ public class SummonerArrayUpgradeDB : GoogleDBTable
 	public int Requirement2ID { get; set; }
 	public int Requirement2Amount { get; set; }
 
-	private static Dictionary<SummonerArrayUpgradeDBID, SummonerArrayUpgradeDB> _db = Rows<SummonerArrayUpgradeDBID, SummonerArrayUpgradeDB>((id, k) => new SummonerArrayUpgradeDB { Id = id, SummonerID = SummonerAbilityDB.db.Values.ElementAt(k / 9).SummonerID, CurrentSize = k % 9 + 1, UpgradeSize = k % 9 + 2, Enable = 1, Requirement1ID = 26110, Requirement1Amount = 1, Requirement2ID = 91000, Requirement2Amount = 1000 });
-
-	public static SummonerArrayUpgradeDB Get(SummonerArrayUpgradeDBID index)
-	{
-		return _db.ContainsKey(index) ? _db[index] : null;
-	}
-
-	public static SummonerArrayUpgradeDB Get(int index)
-	{
-		return Get((SummonerArrayUpgradeDBID)index);
-	}
-
-	public static void Update(Dictionary<uint, List<string>> data)
-	{
-		foreach (SummonerArrayUpgradeDB entry in _db.Values)
-			entry.UpdateValues(data);
-	}
-
-	public static IEnumerable<SummonerArrayUpgradeDBID> GetEnumerator()
-	{
-		foreach (SummonerArrayUpgradeDBID index in System.Enum.GetValues(typeof(SummonerArrayUpgradeDBID)))
-			yield return index;
-	}
-
-	public static SummonerArrayUpgradeDB GetRandom()
-	{
-		SummonerArrayUpgradeDBID[] keys = _db.Keys.ToArray();
-		return Get(keys[UnityEngine.Random.Range(0, keys.Length)]);
-	}
+	private static Dictionary<SummonerArrayUpgradeDBID, SummonerArrayUpgradeDB> _db = Rows<SummonerArrayUpgradeDBID, SummonerArrayUpgradeDB>((id, k) => new SummonerArrayUpgradeDB { SummonerID = SummonerAbilityDB.db.Values.ElementAt(k / 9).SummonerID, CurrentSize = k % 9 + 1, UpgradeSize = k % 9 + 2, Enable = 1, Requirement1ID = 26110, Requirement1Amount = 1, Requirement2ID = 91000, Requirement2Amount = 1000 });
 
 	public static Dictionary<SummonerArrayUpgradeDBID, SummonerArrayUpgradeDB> db { get { return _db; } }
-
-	// Columns 1.. in declaration order; a missing row keeps the values, a bad cell throws after the earlier columns changed.
-	public override void UpdateValues(Dictionary<uint, List<string>> data)
-	{
-		if (!data.ContainsKey(row))
-			return;
-		SummonerID = int.Parse(data[row][1]);
-		CurrentSize = int.Parse(data[row][2]);
-		UpgradeSize = int.Parse(data[row][3]);
-		Enable = int.Parse(data[row][4]);
-		Requirement1ID = int.Parse(data[row][5]);
-		Requirement1Amount = int.Parse(data[row][6]);
-		Requirement2ID = int.Parse(data[row][7]);
-		Requirement2Amount = int.Parse(data[row][8]);
-	}
 }

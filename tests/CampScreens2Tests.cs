@@ -70,10 +70,10 @@ public class CampScreens2Tests
 		Assert.Equal(0, CallCount("buyItem"));
 		Assert.Equal(120, PlayerPrefs.GetInt("CousumeCrystal"));
 
-		// Sunday (0) shows the rows of day 7; the sheet gives that day's gear row another item.
+		// Sunday (0) shows the rows of day 7; that day's gear row is given another item.
 		MerlinShopDB sundayGear = MerlinShopDB.db.Values.Single(r => r.Week == 7 && r.MerlinShopType == 1);
 		int shownItem = sundayGear.ItemID;
-		MerlinShopDB.Update(new Dictionary<uint, List<string>> { { sundayGear.row, new List<string> { "", "1", "7", "12111", "0" } } });
+		sundayGear.ItemID = 12111;
 		try
 		{
 			PlayerPrefs.SetInt("DayOfWeek", 0);
@@ -83,7 +83,7 @@ public class CampScreens2Tests
 		}
 		finally
 		{
-			MerlinShopDB.Update(new Dictionary<uint, List<string>> { { sundayGear.row, new List<string> { "", "1", "7", shownItem.ToString(), "0" } } });
+			sundayGear.ItemID = shownItem;
 		}
 	}
 

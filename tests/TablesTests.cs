@@ -1,7 +1,8 @@
+// The data tables the game reads: look up an entry by id or int, walk the ids, refresh the entries from sheet rows.
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
-using LayoutId = LevelMonsterLayoutVIIIDB.LevelMonsterLayoutVIIIDBID;
+using ItemId = ItemDB.ItemDBID;
 
 public class TablesTests
 {
@@ -11,46 +12,37 @@ public class TablesTests
     }
 
     [Fact]
-    public void LookUpWalkAndRefreshATable()
+    public void LookUpByIdOrIntAndWalkTheIdsBetweenClampedEnds()
     {
-        LegionDB.LegionDBID id = LegionDB.LegionDBID.R50.First().Next();
-        LegionDB entry = LegionDB.Get(id);
-        Assert.Same(entry, LegionDB.Get((int)id));
-        Assert.Contains(LegionDB.GetRandom(), LegionDB.db.Values);
-        Assert.Equal(LegionDB.db.Keys, LegionDB.GetEnumerator());
+        ItemDB entry = ItemDB.Get(ItemId.R2);
+        Assert.Equal((12111, 4u), (entry.ItemID, entry.row));
+        Assert.Same(entry, ItemDB.Get((int)ItemId.R2));
+        Assert.Null(ItemDB.Get(12345));
 
-        int[] old = { entry.LegionLevel, entry.LegionEXP, entry.MonsterOwnLimit, entry.MonsterDeployableLimit, entry.SummonerLevelLimit };
-        LegionDB.Update(Sheet(entry.row, "", "2", "300", "40", "12", "30"));
-        Assert.Equal(new[] { 2, 300, 40, 12, 30 }, new[] { entry.LegionLevel, entry.LegionEXP, entry.MonsterOwnLimit, entry.MonsterDeployableLimit, entry.SummonerLevelLimit });
-        LegionDB.Update(Sheet(entry.row, new[] { "" }.Concat(old.Select(v => v.ToString())).ToArray()));
-    }
-
-    [Fact]
-    public void AbsentIdsGiveNullAndWalksStopAtBothEnds()
-    {
-        Assert.Null(LegionDB.Get(12345));
-        Assert.Null(LevelMonsterLayoutVIIIDB.Get(LayoutId.R500 + 1));
-
-        LayoutId last = LayoutId.R1.Last();
-        Assert.Equal(last, last.Next());
-        Assert.Equal(LayoutId.R1, LayoutId.R1.Previous());
-        var walked = new List<LayoutId> { LayoutId.R1 };
+        ItemId last = ItemId.R2.Last();
+        Assert.Equal((last, ItemId.R1), (last.Next(), ItemId.R2.First().Previous()));
+        var walked = new List<ItemId> { ItemId.R1 };
         while (walked[walked.Count - 1] != last)
             walked.Add(walked[walked.Count - 1].Next());
-        Assert.Equal(LevelMonsterLayoutVIIIDB.GetEnumerator(), walked);
+        Assert.Equal(ItemDB.GetEnumerator(), walked);
     }
 
     [Fact]
     public void UpdateSkipsAMissingRowAndStopsAtABadCell()
     {
-        LevelMonsterLayoutVIIIDB entry = LevelMonsterLayoutVIIIDB.Get(LayoutId.R2);
-        int mode = entry.Mode, level = entry.Level, stage = entry.Stage;
+        ItemDB entry = ItemDB.Get(ItemId.R2);
+        object[] values = { entry.ItemID, entry.ItemDisplayName, entry.FunctionalityDescription, entry.IconFrame, entry.AtlasName, entry.PurchaseCurrency,
+            entry.PurchasePrice, entry.SellCurrency, entry.SellPrice, entry.BaseChance, entry.HpValue, entry.AttackValue, entry.DefenseValue, entry.LuckValue, entry.DodgeValue };
+        string[] row = new[] { "" }.Concat(values.Select(v => v.ToString())).ToArray();
 
-        LevelMonsterLayoutVIIIDB.Update(Sheet(entry.row + 1000, "", "7", "7", "7"));
-        Assert.Equal(new[] { mode, level, stage }, new[] { entry.Mode, entry.Level, entry.Stage });
+        ItemDB.Update(Sheet(entry.row + 1000, "", "7", "Name"));
+        Assert.Equal((12111, "Epiphany Horn"), (entry.ItemID, entry.ItemDisplayName));
 
-        Assert.Throws<System.FormatException>(() => LevelMonsterLayoutVIIIDB.Update(Sheet(entry.row, "", "7", "x", "7")));
-        Assert.Equal(new[] { 7, level, stage }, new[] { entry.Mode, entry.Level, entry.Stage });
-        entry.Mode = mode;
+        // The price in column 7 does not parse: the columns before it have changed, the later ones not.
+        Assert.Throws<System.FormatException>(() => ItemDB.Update(Sheet(entry.row, "", "7", "Name", "Text", "Frame", "Atlas", "Gold", "x")));
+        Assert.Equal((7, "Name", "Atlas", 80), (entry.ItemID, entry.ItemDisplayName, entry.AtlasName, entry.PurchasePrice));
+
+        ItemDB.Update(Sheet(entry.row, row));
+        Assert.Equal((12111, "Epiphany Horn", "Item_GearRank2WeaponRarity1Assault", 80), (entry.ItemID, entry.ItemDisplayName, entry.AtlasName, entry.PurchasePrice));
     }
 }
