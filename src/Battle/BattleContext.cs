@@ -95,7 +95,7 @@ public class BattleContext : MonoBehaviour
                     + (skill.skillLevel01 * 100 + skill.skillLevel02 * 150 + skill.skillLevel03 * 200) / 2;
             }
         }
-        else if (data.selfIsCaptian && Ui)
+        else if (data.selfIsCaptian)
         {
             Ui.SetCaptainRebirth(side);
         }
@@ -130,7 +130,7 @@ public class BattleContext : MonoBehaviour
         {
             _opponentHpCurrent += delta;
         }
-        if (!_started || !Ui)
+        if (!_started)
         {
             return;
         }

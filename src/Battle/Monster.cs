@@ -95,7 +95,7 @@ public class Monster : BattleUnit
 
     private void Strike(Transform effectVisual)
     {
-        if (!_target || _target.Hp <= 0)
+        if (_target.Hp <= 0)
         {
             return;
         }
@@ -212,7 +212,7 @@ public class Monster : BattleUnit
     protected override void Die()
     {
         _battleContext.Circles.RemoveTargetMonster(this);
-        if (_preparation.selfIsCaptian && _battleContext.Ui)
+        if (_preparation.selfIsCaptian)
         {
             _battleContext.Ui.SetCaptainDie(whichSide);
         }

@@ -2,12 +2,14 @@ using UnityEngine;
 
 /// <summary>
 /// Creates the summoners; each joins the circle of its formation slot, and so its monster.
+/// The caller passes 0 for createPointX, createPointY and visualNumber: a summoner stands at its
+/// circle, and its visual is handed in.
 /// </summary>
 public class SummonerManager : MonoBehaviour
 {
     private BattleContext _battleContext;
 
-    public void CreateSummoner(SummonerPropertyData summonerProperty, Summoner summonerPrefab, GameObject visualPrefab, string summonerName, SideType side, SummonerType type, float unusedA, float unusedB, int unusedC, int formation, Transform hpBarPrefab)
+    public void CreateSummoner(SummonerPropertyData summonerProperty, Summoner summonerPrefab, GameObject visualPrefab, string summonerName, SideType side, SummonerType type, float createPointX, float createPointY, int visualNumber, int formation, Transform hpBarPrefab)
     {
         if (!_battleContext)
         {

@@ -1,7 +1,9 @@
 namespace NordeLin.Common
 {
+    /// <summary>
+    /// A piece of work to run (DataManipulation).
+    /// </summary>
     public interface ICommand
     {
-        void Execute();
     }
 }

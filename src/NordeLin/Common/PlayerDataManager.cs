@@ -36,12 +36,12 @@ namespace NordeLin.Common
         }
 
         /// <summary>
-        /// The number of gear pieces the player owns; 0 before the items are loaded.
+        /// The number of gear pieces the player owns; 0 without a DataManager.
         /// </summary>
         public int GetPlayerOwnedEquipmentCollectionCount()
         {
             DataManager dataManager = FindObjectOfType<DataManager>();
-            if (dataManager == null || dataManager.PlayerOwnedItemCollection == null)
+            if (dataManager == null)
             {
                 return 0;
             }

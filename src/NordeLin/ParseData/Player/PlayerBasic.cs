@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerBasic")]
     public class PlayerBasic : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("level")]
         public int Level { get { return GetProperty<int>(); } set { SetProperty(value); } }
         [ParseFieldName("currentExp")]

@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerBuilding")]
     public class PlayerBuilding : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("temple")]
         public int Temple { get { return GetProperty<int>(); } }
         [ParseFieldName("formation")]

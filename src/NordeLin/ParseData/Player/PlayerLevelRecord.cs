@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerLevelRecord")]
     public class PlayerLevelRecord : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("levelIndex")]
         public int LevelIndex { get { return GetProperty<int>(); } }
         [ParseFieldName("mode")]

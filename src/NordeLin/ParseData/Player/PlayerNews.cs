@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerNews")]
     public class PlayerNews : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("NewsId")]
         public int NewsId { get { return GetProperty<int>(); } }
         [ParseFieldName("taken")]

@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerOwnedItem")]
     public class PlayerOwnedItem : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("itemId")]
         public string ItemId { get { return GetProperty<string>(); } }
         [ParseFieldName("amount")]

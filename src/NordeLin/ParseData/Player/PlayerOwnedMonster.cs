@@ -1,7 +1,4 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using Parse;
 
 namespace NordeLin.ParseData.Player
@@ -9,8 +6,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerOwnedMonster")]
     public class PlayerOwnedMonster : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("basicMonsterId")]
         public string BasicMonsterId { get { return GetProperty<string>(); } }
         [ParseFieldName("subName")]
@@ -36,7 +31,7 @@ namespace NordeLin.ParseData.Player
         [ParseFieldName("gear")]
         public Dictionary<string, IList<string>> Gear
         {
-            get { return ToListMap(GetProperty<object>(), Convert.ToString); }
+            get { return GetProperty<Dictionary<string, IList<string>>>(); }
         }
 
         /// <summary>
@@ -45,22 +40,7 @@ namespace NordeLin.ParseData.Player
         [ParseFieldName("skill")]
         public Dictionary<string, IList<int>> Skill
         {
-            get { return ToListMap(GetProperty<object>(), Convert.ToInt32); }
-        }
-
-        private static Dictionary<string, IList<T>> ToListMap<T>(object stored, Func<object, T> convert)
-        {
-            Dictionary<string, IList<T>> result = new Dictionary<string, IList<T>>();
-            IDictionary map = stored as IDictionary;
-            if (map != null)
-            {
-                foreach (DictionaryEntry entry in map)
-                {
-                    IEnumerable values = entry.Value as IEnumerable ?? new object[0];
-                    result[(string)entry.Key] = values.Cast<object>().Select(convert).ToList();
-                }
-            }
-            return result;
+            get { return GetProperty<Dictionary<string, IList<int>>>(); }
         }
     }
 }

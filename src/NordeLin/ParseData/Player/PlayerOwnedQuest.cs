@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerOwnedQuest")]
     public class PlayerOwnedQuest : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("questId")]
         public string QuestId { get { return GetProperty<string>(); } }
         [ParseFieldName("step")]

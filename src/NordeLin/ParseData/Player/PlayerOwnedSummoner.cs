@@ -5,8 +5,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerOwnedSummoner")]
     public class PlayerOwnedSummoner : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
         [ParseFieldName("summonerId")]
         public string SummonerId { get { return GetProperty<string>(); } }
         [ParseFieldName("monsterId")]

@@ -9,8 +9,6 @@ namespace NordeLin.ParseData.Player
     [ParseClassName("PlayerRefreshedMonster")]
     public class PlayerRefreshedMonster : ParseObject
     {
-        [ParseFieldName("playerId")]
-        public string PlayerId { get { return GetProperty<string>(); } }
 
         /// <summary>
         /// The Myth Gate offers, built from the stored list of {monsterId, canGet} objects.
@@ -20,7 +18,7 @@ namespace NordeLin.ParseData.Player
         {
             get
             {
-                IEnumerable stored = GetProperty<object>() as IEnumerable ?? new object[0];
+                IEnumerable stored = GetProperty<object>() as IEnumerable;
                 return stored.Cast<IDictionary<string, object>>().Select(x => new RefreshedMonster()
                 {
                     MonsterId = Convert.ToString(x["monsterId"]),
