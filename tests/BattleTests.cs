@@ -132,7 +132,7 @@ public class BattleTests
 		Assert.Equal(reward.Gold.ToString(), panel.stageMoney.text);
 		Assert.Equal(new[] { "2", "1" }, Enumerable.Range(0, panel.lootGrid.transform.childCount)
 			.Select(i => panel.lootGrid.transform.GetChild(i).FindChild("Amount").GetComponent<UILabel>().text));
-		MonsterIconTemplate icon = panel.allMonsterIcon.GetComponentInChildren<MonsterIconTemplate>();
+		MonsterIconTemplate icon = panel.allMonsterIcon.transform.GetChild(0).GetComponent<MonsterIconTemplate>();
 		Assert.Equal(monsterId, icon.monsterObjectId);
 		Assert.Equal("21", icon.levelString.text);
 		Assert.False(ui.loadingHud.activeSelf);
@@ -260,7 +260,7 @@ public class BattleTests
 		BattleContext battle = LoadTestBattle(0);
 		SetMonsterValue spawner = GameTestHost.Find<SetMonsterValue>();
 		Monster Create(SideType side, float dodge) => battle.CreateMonster(new MonsterPreparationData { selfHp = 10000, selfHpMax = 10000, selfDef = 100, selfDodge = dodge },
-			spawner.monsterPrefab, new MonsterSkillPropertyData(), spawner.monsterVisual[0], Vector3.zero, "Monster", side, MonsterType.Near, 0, false, spawner.hpBarVisual[0], 0);
+			spawner.monsterPrefab, new MonsterSkillPropertyData(), spawner.monsterVisual[0], new Vector3(0, 0), "Monster", side, MonsterType.Near, 0, false, spawner.hpBarVisual[0], 0);
 		Monster target = Create(SideType.Ally, 0f), dodger = Create(SideType.Ally, 1f);
 		Create(SideType.Opponent, 0f);
 		battle.GamePlayStart();

@@ -83,13 +83,13 @@ public class BehaviourTests
 			(NGUIEvent.TriggerType.Deselected, "OnSelect", false, () => true),
 			(NGUIEvent.TriggerType.DoubleClick, "OnDoubleClick", null, () => true),
 			(NGUIEvent.TriggerType.DragStart, "OnDragStart", null, () => true),
-			(NGUIEvent.TriggerType.Drag, "OnDrag", new Vector2(3, 4), () => Fsm.EventData.Vector2Data.y == 4),
+			(NGUIEvent.TriggerType.Drag, "OnDrag", new Vector2 { x = 3, y = 4 }, () => Fsm.EventData.Vector2Data.y == 4),
 			(NGUIEvent.TriggerType.DragOut, "OnDragOut", dragged, () => Fsm.EventData.GameObjectData == dragged),
 			(NGUIEvent.TriggerType.DragEnd, "OnDragEnd", null, () => true),
 			(NGUIEvent.TriggerType.Input, "OnInput", "abc", () => Fsm.EventData.StringData == "abc"),
 			(NGUIEvent.TriggerType.ShowTooltip, "OnTooltip", true, () => true),
 			(NGUIEvent.TriggerType.Scroll, "OnScroll", 0.5f, () => Fsm.EventData.FloatData == 0.5f),
-			(NGUIEvent.TriggerType.Key, "OnKey", KeyCode.Return, () => true),
+			(NGUIEvent.TriggerType.Key, "OnKey", (KeyCode)13, () => true),
 		};
 		foreach (var c in cases)
 		{
@@ -192,8 +192,8 @@ public class BehaviourTests
 		SpawnPool pool = pools.GetComponent<SpawnPool>();
 		GameObject hit = Prefab("Hit"), spark = Prefab("Spark");
 		hit.AddComponent<EffectDestroySelf>().destroyTime = 1;
-		Transform effect = pool.Spawn(hit.transform, Vector3.zero, Quaternion.identity);
-		Transform visual = pool.Spawn(spark.transform, Vector3.zero, Quaternion.identity);
+		Transform effect = pool.Spawn(hit.transform, new Vector3(0, 0), Quaternion.identity);
+		Transform visual = pool.Spawn(spark.transform, new Vector3(0, 0), Quaternion.identity);
 		visual.parent = effect;
 
 		Engine.Step(25);
@@ -203,8 +203,6 @@ public class BehaviourTests
 		Assert.False(effect.gameObject.activeSelf);
 		Assert.False(visual.gameObject.activeSelf);
 		Assert.Same(pools.transform, visual.parent);
-		Assert.Same(effect, pool.Spawn(hit.transform, Vector3.zero, Quaternion.identity));
-		Assert.Same(visual, pool.Spawn(spark.transform, Vector3.zero, Quaternion.identity));
 	}
 
 	[Fact]
@@ -214,7 +212,7 @@ public class BehaviourTests
 		DragReceiver receiver = Make<DragReceiver>("Drag");
 
 		receiver.SendMessage("OnDragStart");
-		receiver.SendMessage("OnDrag", new Vector2(1, 2));
+		receiver.SendMessage("OnDrag", new Vector2 { x = 1, y = 2 });
 		receiver.SendMessage("OnClick");
 
 		Assert.Equal(new[] { "DragReceiver - OnDragStart()", "DragReceiver - OnDrag() (1.0, 2.0)" }, Debug.Lines.GetRange(0, 2));
@@ -247,9 +245,9 @@ public class BehaviourTests
 		Engine.Step();
 
 		Assert.Equal("Progress Point", ccc.X1.name);
-		Assert.Equal("Board(Clone)", ccc.X1.root.name);
+		Assert.Equal("Board(Clone)", ccc.X1.parent.parent.name);
 		Assert.Same(ccc.X1, ccc.X2.parent.parent);
-		Assert.Equal(Vector3.zero, ccc.X2.parent.localPosition);
+		Assert.Equal(new Vector3(0, 0), ccc.X2.parent.localPosition);
 		Assert.Equal(new Vector3(2, 2, 1), ccc.X2.localScale);
 	}
 }

@@ -65,7 +65,7 @@ public class CampScreens2Tests
 		ShopHudContext shop = GameTestHost.Find<ShopViewModel>().HudContext;
 		GameObject shopObject = GameTestHost.Find<ShopModel>().gameObject;
 
-		Run(new BuyWhichItemInShop { ShopModel = shopObject, ItemId = "21110", ItemPrice = 60, ItemAmount = 2 });
+		Run(new BuyWhichItemInShop { ShopModel = new FsmGameObject { Value = shopObject }, ItemId = new FsmString { Value = "21110" }, ItemPrice = new FsmInt { Value = 60 }, ItemAmount = new FsmInt { Value = 2 } });
 		Assert.EndsWith("Dialogue/ NeedMoreCrystal", PlayMakerFSM.BroadcastHistory.Last());
 		Assert.Equal(0, CallCount("buyItem"));
 		Assert.Equal(120, PlayerPrefs.GetInt("CousumeCrystal"));
@@ -77,7 +77,7 @@ public class CampScreens2Tests
 		try
 		{
 			PlayerPrefs.SetInt("DayOfWeek", 0);
-			Run(new BuyWhichItemInShop { ShopModel = shopObject, ItemId = "21110", ItemPrice = 20, ItemAmount = 1 });
+			Run(new BuyWhichItemInShop { ShopModel = new FsmGameObject { Value = shopObject }, ItemId = new FsmString { Value = "21110" }, ItemPrice = new FsmInt { Value = 20 }, ItemAmount = new FsmInt { Value = 1 } });
 			Assert.True(Engine.RunUntil(() => shop.ItemInfo1s.GetItem(0).ItemId == "12111", 100));
 			Assert.Equal(1, CallCount("buyItem"));
 		}
@@ -154,9 +154,9 @@ public class CampScreens2Tests
 		Assert.Equal(firstId, formation.CaptainAttackUnitInfos.GetItem(0).ObjectId);
 		Assert.Equal(power, PlayerPrefs.GetInt("TotalAttackPower"));
 
-		Run(new AssignIntoFormation { FormationModel = formationObject, OutsideFormationIndex = 0, AssignedFormationIndex = 1 });
+		Run(new AssignIntoFormation { FormationModel = new FsmGameObject { Value = formationObject }, OutsideFormationIndex = new FsmInt { Value = 0 }, AssignedFormationIndex = new FsmInt { Value = 1 } });
 		Assert.Equal((0, 2, power + reservePower), (formation.PreparedAttackUnitCount, formation.CurrentDeployedAttackUnitCount, formation.AttackPower));
-		Run(new AssignCaptain { AssignedFormationIndex = 1 });
+		Run(new AssignCaptain { AssignedFormationIndex = new FsmInt { Value = 1 } });
 		Assert.Equal(reserveId, formation.CaptainAttackUnitInfos.GetItem(0).ObjectId);
 		formation.Deploy();
 		GameTestHost.RunUntilBroadcast("Formation/ DeployClick");
@@ -164,16 +164,16 @@ public class CampScreens2Tests
 
 		// The reply reloads the stored formation; the player places the reserve monster again, moves it and saves.
 		Assert.True(Engine.RunUntil(() => formation.PreparedAttackUnitCount == 1, 30));
-		Run(new AssignIntoFormation { FormationModel = formationObject, OutsideFormationIndex = 0, AssignedFormationIndex = 1 });
-		Run(new AssignChangeInFormation { FormationModel = formationObject, AssignedFormationIndex = 1, AssignedFormationIndexOther = 2 });
-		Run(new FormationDataUpdate { FormationModel = formationObject });
+		Run(new AssignIntoFormation { FormationModel = new FsmGameObject { Value = formationObject }, OutsideFormationIndex = new FsmInt { Value = 0 }, AssignedFormationIndex = new FsmInt { Value = 1 } });
+		Run(new AssignChangeInFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 1 }, AssignedFormationIndexOther = new FsmInt { Value = 2 } });
+		Run(new FormationDataUpdate { FormationModel = new FsmGameObject { Value = formationObject } });
 		GameTestHost.RunUntilBroadcast("Formation/ DepolyConfirm");
 		var slots = ((IEnumerable)Sent("adjustMonsterFormation", "assignedMonsters")[0]).Cast<IDictionary<string, object>>();
 		Assert.Equal(new object[] { firstId, 0, reserveId, 2 }, slots.SelectMany(s => new[] { s["objectId"], s["index"] }));
 		Assert.True(Engine.RunUntil(() => formation.PreparedAttackUnitCount == 1, 30));
 
-		Run(new AssignIntoFormation { FormationModel = formationObject, OutsideFormationIndex = 0, AssignedFormationIndex = 3 });
-		Run(new UnassignFromFormation { FormationModel = formationObject, AssignedFormationIndex = 3 });
+		Run(new AssignIntoFormation { FormationModel = new FsmGameObject { Value = formationObject }, OutsideFormationIndex = new FsmInt { Value = 0 }, AssignedFormationIndex = new FsmInt { Value = 3 } });
+		Run(new UnassignFromFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 3 } });
 		Assert.Equal((1, 1, power), (formation.PreparedAttackUnitCount, formation.CurrentDeployedAttackUnitCount, formation.AttackPower));
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -207,7 +207,7 @@ public class CampScreens2Tests
 		Assert.Equal(dm.GetMonsterLevelStatusAll(101, 3).Hp - dm.GetMonsterLevelStatusAll(101, 1).Hp, temple.MonsterLevelUpInfo.GetItem(0).HpAdd);
 		Assert.Equal(1, PlayerPrefs.GetInt("Quest66"));
 
-		Run(new MonsterSubNameRename { MonsterObjectId = captain.ObjectId, NewName = "Rex" });
+		Run(new MonsterSubNameRename { MonsterObjectId = new FsmString { Value = captain.ObjectId }, NewName = new FsmString { Value = "Rex" } });
 		GameTestHost.RunUntilBroadcast("Temple/ MonsterRenameConfirm");
 		Assert.Equal(new object[] { captain.ObjectId, "Rex" }, Sent("MonsterReName", "monsterObj", "name"));
 
@@ -254,7 +254,7 @@ public class CampScreens2Tests
 		GameTestHost.RunUntilBroadcast("Temple/ SummonerAssignConfirm");
 		Assert.Equal(new object[] { captain.ObjectId, summoner.SummonerObjectId }, Sent("changeSummoner", "monsterObjectId", "summonerObjectId"));
 
-		Run(new SummonerLevelUpdate { TempleModel = GameTestHost.Find<TempleModel>().gameObject, MonsterIndex = 0, SummonerIndex = 0, SummonerLevel = 2 });
+		Run(new SummonerLevelUpdate { TempleModel = new FsmGameObject { Value = GameTestHost.Find<TempleModel>().gameObject }, MonsterIndex = new FsmInt { Value = 0 }, SummonerIndex = new FsmInt { Value = 0 }, SummonerLevel = new FsmInt { Value = 2 } });
 		Assert.Equal((2, dm.GetSummonerLevelUpgradeGoldAll(2) - dm.GetSummonerLevelUpgradeGoldAll(1)), (summoner.LevelNext, summoner.GoldNeedUpgrade));
 		summoner.UpgradeSummonerLevel();
 		GameTestHost.RunUntilBroadcast("Temple/ SummonerUpgradeConfirm");
@@ -327,11 +327,11 @@ public class CampScreens2Tests
 		Assert.Equal(("Cerberus", 1, 10, true), (first.Name, first.Price, first.GoldPrice, first.CanGet));
 		Assert.Equal((3, 100), (second.Price, second.GoldPrice));
 
-		Run(new RefreshDailyMonster { MythGateModel = gateObject });
+		Run(new RefreshDailyMonster { MythGateModel = new FsmGameObject { Value = gateObject } });
 		GameTestHost.RunUntilBroadcast("MythGate/ DailySummonConfirm");
-		Run(new RefreshBloodMonster { MythGateModel = gateObject });
+		Run(new RefreshBloodMonster { MythGateModel = new FsmGameObject { Value = gateObject } });
 		GameTestHost.RunUntilBroadcast("MythGate/ BloodSummonConfirm");
-		Run(new RefreshSoulMonster { MythGateModel = gateObject });
+		Run(new RefreshSoulMonster { MythGateModel = new FsmGameObject { Value = gateObject } });
 		GameTestHost.RunUntilBroadcast("MythGate/ SoulSummonConfirm");
 		Assert.Equal(new object[] { 0, 1, 2 }, ParseCloud.Calls.Where(c => c.Name == "refreshMonsterInGeneral").Select(c => c.Parameters["lootType"]));
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("Quest71"), PlayerPrefs.GetInt("Quest65")));

@@ -94,13 +94,13 @@ public class CampScreensTests
 	{
 		GameTestHost.StartGame();
 
-		new A.PlayerNameRename { BasicInfoModel = GameObject.Find("BasicInfo"), NewName = "Wolves" }.OnEnter();
+		new A.PlayerNameRename { BasicInfoModel = new FsmGameObject { Value = GameObject.Find("BasicInfo") }, NewName = new FsmString { Value = "Wolves" } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Camp/ PlayerNameConfirm");
 		Assert.Equal("Wolves", LastCall("changeName")["displayName"]);
 		Assert.Equal("Wolves", Header.Name);
 		Assert.Equal(1, PlayerPrefs.GetInt("TutorialBattleStep"));
 
-		new A.PlayerRenameByCrystal { NewName = "Bears", NeedCrystal = Header.ChangeNameCrystal }.OnEnter();
+		new A.PlayerRenameByCrystal { NewName = new FsmString { Value = "Bears" }, NeedCrystal = new FsmInt { Value = Header.ChangeNameCrystal } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Camp/ ChangeLegionNameConfirm");
 		Assert.Equal(100, Convert.ToInt32(LastCall("reChangeName")["cost"]));
 		Assert.Equal("Bears", Header.Name);
@@ -116,7 +116,7 @@ public class CampScreensTests
 		Assert.Equal("Military Flag_03", Header.FlagAtlasName);
 		Assert.Equal(50, Currency.Crystal);
 
-		new A.PlayerReflagByCrystal { NewFlagIndex = 5, NeedCrystal = 50 }.OnEnter();
+		new A.PlayerReflagByCrystal { NewFlagIndex = new FsmInt { Value = 5 }, NeedCrystal = new FsmInt { Value = 50 } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Camp/ ChangLegionFlagConfirm");
 		Assert.Equal(5, Convert.ToInt32(LastCall("setFlag")["flagID"]));
 		Assert.Equal("Military Flag_05", Header.FlagAtlasName);
@@ -279,7 +279,7 @@ public class CampScreensTests
 		OptionHudContext options = GameTestHost.Find<OptionViewModel>().HudContext;
 
 		// Each reply ends the 30-s wait: no NeedConnect follows.
-		new A.SignIn { EMailAddress = "me@example.com", PassWord = "secret" }.OnEnter();
+		new A.SignIn { EMailAddress = new FsmString { Value = "me@example.com" }, PassWord = new FsmString { Value = "secret" } }.OnEnter();
 		Engine.Step(40 * 30);
 		Assert.Equal("secret", LastCall("MailLogin")["LoginWord"]);
 		Assert.Equal((1, "me@example.com"), (options.SignState, options.MailAddressSignIn));
@@ -288,18 +288,18 @@ public class CampScreensTests
 		Assert.Equal((1, 0), (CallCount("MailLogout"), options.SignState));
 		Assert.False(Said("NeedConnect"));
 
-		new A.SignUp { EMailAddress = "me@example.com", PassWord = "secret" }.OnEnter();
+		new A.SignUp { EMailAddress = new FsmString { Value = "me@example.com" }, PassWord = new FsmString { Value = "secret" } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Option/ SignUpConfirm");
 		Assert.Equal("me@example.com", LastCall("MailSet")["email"]);
 		Assert.Equal("secret", LastCall("MailSet")["LoginWord"]);
 		Assert.Equal(1, options.SignState);
 		Assert.Equal("me@example.com", options.MailAddressSignUp);
 
-		new A.SubmitFeedback { IssueType = 2, IssueText = "The map is slow" }.OnEnter();
+		new A.SubmitFeedback { IssueType = new FsmInt { Value = 2 }, IssueText = new FsmString { Value = "The map is slow" } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Common/ Feedback/Submitted");
 		Assert.Equal("The map is slow", LastCall("sendReport")["content"]);
 
-		new A.OpenUrlInBrowser { linkAddress = "http://localhost/help" }.OnEnter();
+		new A.OpenUrlInBrowser { linkAddress = new FsmString { Value = "http://localhost/help" } }.OnEnter();
 		Assert.Contains("OpenURL: http://localhost/help", Debug.Lines);
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -342,7 +342,7 @@ public class CampScreensTests
 		Time.timeScale = 1f;
 
 		dataManager.LevelSelected(1);
-		new A.TutorialStageSelect { StageIndex = 1, ModeIndex = 1 }.OnEnter();
+		new A.TutorialStageSelect { StageIndex = new FsmInt { Value = 1 }, ModeIndex = new FsmInt { Value = 1 } }.OnEnter();
 		Assert.Equal(ELevelMode.Elite, GameTestHost.Find<StageSelectionModel>().SelectedMode);
 		Assert.Equal(0, Fsm.EventData.IntData);
 		Assert.True(Said("Toggle/ LevelStage"));
@@ -358,9 +358,9 @@ public class CampScreensTests
 		Dictionary<string, object> refused = new Dictionary<string, object> { { "success", true }, { "enoughCrystal", false }, { "crystal", 100 }, { "changeName", "Bears" }, { "flagID", 4 } };
 		foreach (string function in new[] { "reChangeName", "setFlag", "buildingReset" })
 			ParseCloud.SetReply(function, refused);
-		new A.PlayerRenameByCrystal { NewName = "Bears", NeedCrystal = 100 }.OnEnter();
+		new A.PlayerRenameByCrystal { NewName = new FsmString { Value = "Bears" }, NeedCrystal = new FsmInt { Value = 100 } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Dialogue/ NeedMoreCrystal");
-		new A.PlayerReflagByCrystal { NewFlagIndex = 4, NeedCrystal = 50 }.OnEnter();
+		new A.PlayerReflagByCrystal { NewFlagIndex = new FsmInt { Value = 4 }, NeedCrystal = new FsmInt { Value = 50 } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Dialogue/ NeedMoreCrystal");
 		Header.ResetRankPoint();
 		GameTestHost.RunUntilBroadcast("Dialogue/ NeedMoreCrystal");
@@ -373,7 +373,7 @@ public class CampScreensTests
 		GameTestHost.RunUntilBroadcast("Dialogue/ APChargeConfirm");
 		int calls = ParseCloud.Calls.Count;
 		foreach (System.Action press in new System.Action[] { Header.RefillAp, Header.ResetRankPoint, Header.FlagInfos.GetItem(2).ChangeFlag,
-			() => new A.PlayerRenameByCrystal { NewName = "Bears", NeedCrystal = 100 }.OnEnter() })
+			() => new A.PlayerRenameByCrystal { NewName = new FsmString { Value = "Bears" }, NeedCrystal = new FsmInt { Value = 100 } }.OnEnter() })
 		{
 			int said = PlayMakerFSM.BroadcastHistory.Count;
 			press();
@@ -421,13 +421,13 @@ public class CampScreensTests
 		GameTestHost.StartGame();
 		foreach (string address in new[] { "me.example.com", "me@example", "me@example.", "a@b@c.com" })
 		{
-			new A.SignUp { EMailAddress = address, PassWord = "secret" }.OnEnter();
+			new A.SignUp { EMailAddress = new FsmString { Value = address }, PassWord = new FsmString { Value = "secret" } }.OnEnter();
 			Assert.EndsWith("Option/ MailFormatError", PlayMakerFSM.BroadcastHistory.Last());
 		}
 		Assert.Equal(0, CallCount("MailSet"));
 
 		ParseCloud.SetReply("MailSet", new Dictionary<string, object> { { "success", true }, { "mailExist", true } });
-		new A.SignUp { EMailAddress = "taken@example.com", PassWord = "secret" }.OnEnter();
+		new A.SignUp { EMailAddress = new FsmString { Value = "taken@example.com" }, PassWord = new FsmString { Value = "secret" } }.OnEnter();
 		GameTestHost.RunUntilBroadcast("Option/ SignUpFailRegistered");
 		Assert.Equal(0, GameTestHost.Find<OptionViewModel>().HudContext.SignState);
 	}

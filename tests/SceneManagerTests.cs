@@ -20,7 +20,7 @@ public class SceneManagerTests
 	static string Initialize(string folder = "Levels", string progressId = "", string transition = "")
 	{
 		FsmString result = new FsmString();
-		SMInitializeSceneManager action = new SMInitializeSceneManager { configurationFolder = folder, storeResult = result, defaultTransition = transition, progressID = progressId };
+		SMInitializeSceneManager action = new SMInitializeSceneManager { configurationFolder = new FsmString { Value = folder }, storeResult = result, defaultTransition = new FsmString { Value = transition }, progressID = new FsmString { Value = progressId } };
 		action.OnEnter();
 		Assert.True(action.Finished);
 		return result.Value;
@@ -54,19 +54,19 @@ public class SceneManagerTests
 
 		Assert.Equal("Preparation", Read(new SMGetFirstLevelName { storeResult = r }, r));
 		Assert.Equal("Main", Read(new SMGetFirstGroupName { storeResult = r }, r));
-		Assert.Equal("Preparation", Read(new SMGetFirstLevelInGroupName { groupName = "Main", storeResult = r }, r));
-		Assert.Equal("Main", Read(new SMGetGroupOfLevel { levelName = "Battle", storeResult = r }, r));
-		Assert.Equal("Battle", Read(new SMGetNextLevelAfterName { levelName = "Preparation", storeResult = r }, r));
-		Assert.Equal("Battle", Read(new SMGetNextLevelInGroupAfterName { groupName = "Main", levelName = "Preparation", storeResult = r }, r));
-		Assert.Null(Read(new SMGetNextLevelInGroupAfterName { groupName = "Main", levelName = "Battle", storeResult = r }, r));
-		Assert.Null(Read(new SMGetNextGroupAfterName { groupName = "Main", storeResult = r }, r));
+		Assert.Equal("Preparation", Read(new SMGetFirstLevelInGroupName { groupName = new FsmString { Value = "Main" }, storeResult = r }, r));
+		Assert.Equal("Main", Read(new SMGetGroupOfLevel { levelName = new FsmString { Value = "Battle" }, storeResult = r }, r));
+		Assert.Equal("Battle", Read(new SMGetNextLevelAfterName { levelName = new FsmString { Value = "Preparation" }, storeResult = r }, r));
+		Assert.Equal("Battle", Read(new SMGetNextLevelInGroupAfterName { groupName = new FsmString { Value = "Main" }, levelName = new FsmString { Value = "Preparation" }, storeResult = r }, r));
+		Assert.Null(Read(new SMGetNextLevelInGroupAfterName { groupName = new FsmString { Value = "Main" }, levelName = new FsmString { Value = "Battle" }, storeResult = r }, r));
+		Assert.Null(Read(new SMGetNextGroupAfterName { groupName = new FsmString { Value = "Main" }, storeResult = r }, r));
 		Assert.Null(Read(new SMGetFirstScreenName { storeResult = r }, r));
 		Assert.Equal("LoadNextLevel", Read(new SMGetActionAfterGroup { storeResult = r }, r));
 
-		Load(new SMLoadLevel { levelName = "Battle", transition = "" });
-		Load(new SMLoadLevel { levelName = "Preparation", transition = "" });
-		Assert.Equal("Preparation", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = false }, r));
-		Assert.Equal("Battle", Read(new SMGetLastPlayedLevelName { storeResult = r, useSnapshot = false }, r));
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Battle" }, transition = new FsmString { Value = "" } });
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Preparation" }, transition = new FsmString { Value = "" } });
+		Assert.Equal("Preparation", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
+		Assert.Equal("Battle", Read(new SMGetLastPlayedLevelName { storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
 		Assert.Equal("Preparation", Read(new SMGetCurrentSceneName { storeResult = r }, r));
 	}
 
@@ -77,17 +77,17 @@ public class SceneManagerTests
 		Initialize();
 		FsmBool played = new FsmBool();
 		FsmString r = new FsmString();
-		Run(new SMHasPlayed { storeResult = played, useSnapshot = false });
+		Run(new SMHasPlayed { storeResult = played, useSnapshot = new FsmBool { Value = false } });
 		Assert.False(played.Value);
-		Assert.Equal("NotPlayed", Read(new SMHasPlayedGroup { groupName = "Main", storeResult = r, useSnapshot = false }, r));
+		Assert.Equal("NotPlayed", Read(new SMHasPlayedGroup { groupName = new FsmString { Value = "Main" }, storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
 
-		Load(new SMLoadLevel { levelName = "Battle", transition = "" });
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Battle" }, transition = new FsmString { Value = "" } });
 
-		Run(new SMHasPlayed { storeResult = played, useSnapshot = false });
+		Run(new SMHasPlayed { storeResult = played, useSnapshot = new FsmBool { Value = false } });
 		Assert.True(played.Value);
-		Assert.Equal("Played", Read(new SMHasPlayedLevel { levelName = "Battle", storeResult = r, useSnapshot = false }, r));
-		Assert.Equal("NotPlayed", Read(new SMHasPlayedLevel { levelName = "Preparation", storeResult = r, useSnapshot = false }, r));
-		Assert.Equal("Played", Read(new SMHasPlayedGroup { groupName = "Main", storeResult = r, useSnapshot = false }, r));
+		Assert.Equal("Played", Read(new SMHasPlayedLevel { levelName = new FsmString { Value = "Battle" }, storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
+		Assert.Equal("NotPlayed", Read(new SMHasPlayedLevel { levelName = new FsmString { Value = "Preparation" }, storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
+		Assert.Equal("Played", Read(new SMHasPlayedGroup { groupName = new FsmString { Value = "Main" }, storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
 	}
 
 	[Fact]
@@ -97,11 +97,11 @@ public class SceneManagerTests
 		SMInitializeSceneManager.sceneManager = null;
 		Initialize();
 
-		Load(new SMLoadLevel { levelName = "Battle", transition = "" });
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Battle" }, transition = new FsmString { Value = "" } });
 		Assert.Equal("Battle", Application.loadedLevelName);
 		Assert.NotNull(GameTestHost.Find<BattleContext>());
 
-		Load(new SMLoadFirstLevel { transition = "" });
+		Load(new SMLoadFirstLevel { transition = new FsmString { Value = "" } });
 		Assert.Equal("Preparation", Application.loadedLevelName);
 		Assert.NotNull(GameTestHost.Find<NordeLin.BasicInfoViewModel>());
 		Assert.Null(GameTestHost.Find<BattleContext>());
@@ -115,17 +115,17 @@ public class SceneManagerTests
 		FsmString r = new FsmString();
 		Assert.Equal("Fade", Read(new SMGetDefaultTransition { storeResult = r }, r));
 
-		Load(new SMLoadLastPlayedLevel { transition = "" });                // nothing played: the first level
+		Load(new SMLoadLastPlayedLevel { transition = new FsmString { Value = "" } });                // nothing played: the first level
 		Assert.Equal("Preparation", Application.loadedLevelName);
 		Assert.Contains("SMSceneManager: transition Fade to Preparation", Debug.Lines);
-		Load(new SMLoadNextLevel { transition = "Slide" });
+		Load(new SMLoadNextLevel { transition = new FsmString { Value = "Slide" } });
 		Assert.Equal("Battle", Application.loadedLevelName);
 		Assert.Contains("SMSceneManager: transition Slide to Battle", Debug.Lines);
-		Load(new SMLoadFirstLevel { transition = "" });
-		Load(new SMLoadLastPlayedLevel { transition = "" });                // the furthest level, not the one before
+		Load(new SMLoadFirstLevel { transition = new FsmString { Value = "" } });
+		Load(new SMLoadLastPlayedLevel { transition = new FsmString { Value = "" } });                // the furthest level, not the one before
 		Assert.Equal("Battle", Application.loadedLevelName);
 
-		Load(new SMLoadNextLevel { transition = "" });                      // no screen after the last level
+		Load(new SMLoadNextLevel { transition = new FsmString { Value = "" } });                      // no screen after the last level
 		Assert.Equal("Battle", Application.loadedLevelName);
 		Assert.Contains(Debug.Lines, l => l.StartsWith("Error: Level '' couldn't be loaded"));
 		Assert.Empty(Engine.Exceptions);
@@ -142,7 +142,7 @@ public class SceneManagerTests
 		Assert.Equal("Levels", Initialize());
 		Assert.Equal("Levels", Initialize(folder: "Other", transition: "Fade"));
 		Assert.Null(SMInitializeSceneManager.sceneManager.TransitionPrefab);
-		Load(new SMLoadLevel { levelName = "Battle", transition = "" });
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Battle" }, transition = new FsmString { Value = "" } });
 		Assert.True(new SMLevelProgress("Levels").HasPlayed);
 
 		SMInitializeSceneManager.sceneManager = null;
@@ -163,16 +163,16 @@ public class SceneManagerTests
 		Assert.Contains(Debug.Lines, l => l.StartsWith("Error: Scene manager is not initialized."));
 
 		Initialize();
-		Run(new SMGetLastPlayedLevelName { storeResult = r, useSnapshot = true });
+		Run(new SMGetLastPlayedLevelName { storeResult = r, useSnapshot = new FsmBool { Value = true } });
 		Assert.Equal("kept", r.Value);
 		Assert.Contains(Debug.Lines, l => l.StartsWith("Error: You must take a level progress snapshot"));
 
-		Load(new SMLoadLevel { levelName = "Preparation", transition = "" });
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Preparation" }, transition = new FsmString { Value = "" } });
 		SMTakeLevelProgressSnapshot.snapshot = new SMLevelProgress("Levels");
-		Load(new SMLoadLevel { levelName = "Battle", transition = "" });
-		Assert.Equal("Preparation", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = true }, r));
-		Assert.Equal("NotPlayed", Read(new SMHasPlayedLevel { levelName = "Battle", storeResult = r, useSnapshot = true }, r));
-		Assert.Equal("Battle", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = false }, r));
+		Load(new SMLoadLevel { levelName = new FsmString { Value = "Battle" }, transition = new FsmString { Value = "" } });
+		Assert.Equal("Preparation", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = new FsmBool { Value = true } }, r));
+		Assert.Equal("NotPlayed", Read(new SMHasPlayedLevel { levelName = new FsmString { Value = "Battle" }, storeResult = r, useSnapshot = new FsmBool { Value = true } }, r));
+		Assert.Equal("Battle", Read(new SMGetCurrentPlayedLevelName { storeResult = r, useSnapshot = new FsmBool { Value = false } }, r));
 	}
 
 	[Fact]
@@ -181,9 +181,9 @@ public class SceneManagerTests
 		Fresh();
 		Initialize();
 		FsmString r = new FsmString();
-		Assert.Throws<ArgumentException>(() => new SMGetNextGroupAfterName { groupName = "Bonus", storeResult = r }.OnEnter());
-		Assert.Throws<ArgumentException>(() => new SMGetNextLevelInGroupAfterName { groupName = "Main", levelName = "Start", storeResult = r }.OnEnter());
-		Assert.Throws<ArgumentException>(() => new SMLoadLevel { levelName = "Start", transition = "" }.OnEnter());
+		Assert.Throws<ArgumentException>(() => new SMGetNextGroupAfterName { groupName = new FsmString { Value = "Bonus" }, storeResult = r }.OnEnter());
+		Assert.Throws<ArgumentException>(() => new SMGetNextLevelInGroupAfterName { groupName = new FsmString { Value = "Main" }, levelName = new FsmString { Value = "Start" }, storeResult = r }.OnEnter());
+		Assert.Throws<ArgumentException>(() => new SMLoadLevel { levelName = new FsmString { Value = "Start" }, transition = new FsmString { Value = "" } }.OnEnter());
 		Engine.Step();
 		Assert.Equal("", Application.loadedLevelName);
 	}

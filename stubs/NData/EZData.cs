@@ -1,4 +1,4 @@
-// Stand-in for NData (EZData): bindable contexts, properties with change notification, collections with selection.
+// Stand-in for NData (EZData): bindable contexts, properties holding their value, collections with selection.
 using System;
 using System.Collections.Generic;
 
@@ -9,14 +9,8 @@ namespace EZData
     public class Property<T>
     {
         private T _value;
-        public event Action OnChange;
         public T GetValue() { return _value; }
-        public void SetValue(T value)
-        {
-            if (EqualityComparer<T>.Default.Equals(_value, value)) return;
-            _value = value;
-            if (OnChange != null) OnChange();
-        }
+        public void SetValue(T value) { _value = value; }
     }
 
     public class Collection<T> where T : Context
@@ -24,11 +18,6 @@ namespace EZData
         private readonly List<T> _items = new List<T>();
         private readonly bool _autoSelect;
         public Collection(bool autoSelect) { _autoSelect = autoSelect; }
-
-        public event Action<int, T> OnItemInsert;
-        public event Action<int> OnItemRemove;
-        public event Action OnItemsClear;
-        public event Action OnSelectionChange;
 
         public int Count { get { return _items.Count; } }
         public int SelectedIndex { get; private set; } = -1;
@@ -38,7 +27,6 @@ namespace EZData
         public void Add(T item)
         {
             _items.Add(item);
-            if (OnItemInsert != null) OnItemInsert(_items.Count - 1, item);
             if (_autoSelect && SelectedIndex < 0) SelectItem(_items.Count - 1);
         }
 
@@ -46,7 +34,6 @@ namespace EZData
         {
             if (index < 0 || index >= _items.Count) return;
             _items.RemoveAt(index);
-            if (OnItemRemove != null) OnItemRemove(index);
             if (index == SelectedIndex) SelectItem(_autoSelect ? Math.Min(index, _items.Count - 1) : -1);
             else if (index < SelectedIndex) SelectedIndex--;
         }
@@ -54,16 +41,12 @@ namespace EZData
         public void Clear()
         {
             _items.Clear();
-            if (OnItemsClear != null) OnItemsClear();
             SelectItem(-1);
         }
 
         public void SelectItem(int index)
         {
-            int selected = index >= 0 && index < _items.Count ? index : -1;
-            if (selected == SelectedIndex) return;
-            SelectedIndex = selected;
-            if (OnSelectionChange != null) OnSelectionChange();
+            SelectedIndex = index >= 0 && index < _items.Count ? index : -1;
         }
     }
 }

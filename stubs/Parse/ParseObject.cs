@@ -25,7 +25,6 @@ namespace Parse
 
     public class ParseFile
     {
-        internal ParseFile(Uri url) { Url = url; }
         public Uri Url { get; }
     }
 

@@ -80,15 +80,13 @@ namespace Parse
                 List<Dictionary<string, object>> rows;
                 if (!Rows.TryGetValue(className, out rows)) return new List<ParseObject>();
                 IEnumerable<Dictionary<string, object>> q = rows.Where(r => where.All(w => Same(Field(r, w.Key), w.Value)));
-                IOrderedEnumerable<Dictionary<string, object>> sorted = null;
                 var comparer = Comparer<object>.Create(Compare);
                 foreach (var o in order)
                 {
                     Func<Dictionary<string, object>, object> key = r => Field(r, o.Key);
-                    sorted = sorted == null ? (o.Value ? q.OrderByDescending(key, comparer) : q.OrderBy(key, comparer))
-                        : (o.Value ? sorted.ThenByDescending(key, comparer) : sorted.ThenBy(key, comparer));
+                    q = o.Value ? q.OrderByDescending(key, comparer) : q.OrderBy(key, comparer);
                 }
-                return (sorted ?? q).Take(limit).Select(r =>
+                return q.Take(limit).Select(r =>
                 {
                     var obj = ParseObject.Create(className);
                     obj.ObjectId = (string)r["objectId"];
@@ -236,10 +234,7 @@ namespace Parse
             switch (e.ValueKind)
             {
                 case JsonValueKind.Object:
-                    var d = e.EnumerateObject().ToDictionary(p => p.Name, p => FromJson(p.Value));
-                    object type, url;
-                    if (d.TryGetValue("__type", out type) && (string)type == "File" && d.TryGetValue("url", out url)) return new ParseFile(new Uri((string)url));
-                    return d;
+                    return e.EnumerateObject().ToDictionary(p => p.Name, p => FromJson(p.Value));
                 case JsonValueKind.Array: return e.EnumerateArray().Select(FromJson).ToList();
                 case JsonValueKind.String: return e.GetString();
                 case JsonValueKind.Number: long n; return e.TryGetInt64(out n) ? (object)n : e.GetDouble();

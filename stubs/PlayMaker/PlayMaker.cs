@@ -13,10 +13,10 @@ namespace HutongGames.PlayMaker
         public void LogError(string text) { Debug.LogError(text); }
     }
 
-    public class FsmString { public string Value { get; set; } public static implicit operator FsmString(string value) { return new FsmString { Value = value }; } }
-    public class FsmInt { public int Value { get; set; } public static implicit operator FsmInt(int value) { return new FsmInt { Value = value }; } }
-    public class FsmBool { public bool Value { get; set; } public static implicit operator FsmBool(bool value) { return new FsmBool { Value = value }; } }
-    public class FsmGameObject { public GameObject Value { get; set; } public static implicit operator FsmGameObject(GameObject value) { return new FsmGameObject { Value = value }; } }
+    public class FsmString { public string Value { get; set; } }
+    public class FsmInt { public int Value { get; set; } }
+    public class FsmBool { public bool Value { get; set; } }
+    public class FsmGameObject { public GameObject Value { get; set; } }
 
     public class FsmEventData
     {

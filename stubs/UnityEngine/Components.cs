@@ -22,15 +22,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 5f;
-
-        public static Camera main
-        {
-            get
-            {
-                var go = GameObject.FindGameObjectWithTag("MainCamera");
-                return go ? go.GetComponent<Camera>() : null;
-            }
-        }
     }
 
     public class SpriteRenderer : Component

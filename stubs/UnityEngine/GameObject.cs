@@ -48,20 +48,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T GetComponentInChildren<T>()
-        {
-            var list = new List<T>();
-            Collect(transform, list);
-            return list.Count > 0 ? list[0] : default;
-        }
-
-        static void Collect<T>(Transform t, List<T> list)
-        {
-            if (!t.gameObject.activeInHierarchy) return;
-            foreach (var c in t.gameObject.components) if (c is T x) list.Add(x);
-            foreach (var child in t.children) Collect(child, list);
-        }
-
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             if (!activeInHierarchy) return;

@@ -94,5 +94,5 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { Return = 13 }
+    public enum KeyCode { }
 }
