@@ -106,7 +106,7 @@ public class BillingTests
 		GameTestHost.RunUntilBroadcast("[G] HUD/ Preparation/ IAP/ IAPBuyFail");
 		Assert.False(BuyCrystalSent());
 
-		// A new Preparation scene has a new listener that kept no transaction id (G19): the owned purchase is consumed, but fails the check.
+		// A new Preparation scene has a new listener that kept no transaction id: the owned purchase is consumed, but fails the check.
 		Application.LoadLevel("Preparation");
 		Engine.Step(5);
 		GameTestHost.Find<IABManager>().GetAllProduct();

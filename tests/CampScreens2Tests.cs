@@ -1,4 +1,4 @@
-// Issue 6: Merlin's shop, storehouse, formation, temple (monsters, gear, skills, summoners) and Myth Gate, played through
+// Merlin's shop, storehouse, formation, temple (monsters, gear, skills, summoners) and Myth Gate, played through
 // their contexts' and items' command methods and PlayMaker actions, with replies from server.json or the test's own.
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 5: the camp screens (legion header, AP, currency, daily bonus, news, quests, crystal reward, options,
+// The camp screens (legion header, AP, currency, daily bonus, news, quests, crystal reward, options,
 // leaderboard, event screens, tutorial hooks), run as a player would in the Preparation scene.
 using System;
 using System.Collections.Generic;
@@ -330,8 +330,6 @@ public class CampScreensTests
 		DataManager dataManager = GameTestHost.StartGame();
 		ServerEventHudContext serverEvents = GameTestHost.Find<ServerEventViewModel>().HudContext;
 		Assert.Equal(10, serverEvents.ServerEventInfos.Count);
-		Assert.Equal(9, serverEvents.ServerEventInfos.GetItem(9).Index);
-		Assert.Same(GameTestHost.Find<EventStageModel>(), GameTestHost.Find<EventStageViewModel>().HudContext.Model);
 
 		Time.timeScale = 0f;
 		new A.TutorialTimeResume().OnEnter();

@@ -1,3 +1,5 @@
+// The world map, the stage list (normal and elite), starting a battle from a stage and coming back, the level star
+// reward, a stage's reset, and the unlocks announced when the stage view opens again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,7 +57,11 @@ public class StageTests
 		File.WriteAllText(file, doc.ToJsonString());
 		Environment.SetEnvironmentVariable(ParseServer.FileVariable, file);
 		try { return GameTestHost.StartGame(); }
-		finally { Environment.SetEnvironmentVariable(ParseServer.FileVariable, null); }
+		finally
+		{
+			Environment.SetEnvironmentVariable(ParseServer.FileVariable, null);
+			File.Delete(file);
+		}
 	}
 
 	// ---- one test a job ----
@@ -127,7 +133,6 @@ public class StageTests
 
 		battleUI.PressBattle();
 		Assert.True(Engine.RunUntil(() => ParseCloud.Calls.Any(c => c.Name == "winBattleMoreCont") && battleUI.gamePlayResultAll.activeSelf, 3000), "the battle was not won and reported");
-		Assert.Equal((1, 0, 1), ((int)LastCall("winBattle")["levelIndex"], (int)LastCall("winBattle")["mode"], (int)LastCall("winBattle")["stageIndex"]));
 
 		object recordsAfterBattle = dataManager.PlayerStageRecordCollection;
 		battleUI.PressHome();

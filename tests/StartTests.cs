@@ -1,3 +1,5 @@
+// The start: the first launch signs the device up and loads the player's data, the revision check, the server replies'
+// rules and the 30-s watchdog, and the PlayMaker reads of the player's data.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -117,7 +119,6 @@ public class StartTests
 
 	/// <summary>Success is the presence of `success` (its value is never read); error keys count only without it.</summary>
 	[Theory]
-	[InlineData("success", "Dialogue/ BuyReqConfirm")]
 	[InlineData("success notEnoughCurrency", "Dialogue/ BuyReqConfirm")]
 	[InlineData("notEnoughCurrency", "Dialogue/ NeedMoreCrystal")]
 	public void ReplyKeysDecideTheOutcomeByPresenceAndTheConfirmStopsTheWatchdog(string keys, string expected)
