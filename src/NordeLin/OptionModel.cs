@@ -146,11 +146,6 @@ namespace NordeLin
 			HudContext.SignState = 1;
 		}
 
-		public void SignInOk()
-		{
-			HudContext.SignState = 1;
-		}
-
 		public void SignOutOk()
 		{
 			HudContext.SignState = 0;

@@ -1962,7 +1962,8 @@ namespace NordeLin.Common
                 OptionModel optionModel = FindObjectOfType<OptionModel>();
                 if (optionModel != null)
                 {
-                    optionModel.SignInOk();
+                    // Signed in is the state sign-up leaves.
+                    optionModel.SignUpOk();
                 }
             }
         }
