@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 /// <summary>
 /// Holds one catalogue entry per ItemDBID, keyed in a static table. The entries are compiled in and
@@ -5481,9 +5482,9 @@ public class ItemDB : GoogleDBTable
 		PurchasePrice = int.Parse(data[row][7]);
 		SellCurrency = data[row][8];
 		SellPrice = int.Parse(data[row][9]);
-		// float.Parse with no culture uses the current thread culture, so a decimal written as
-		// "0.2" depends on that culture's separator.
-		BaseChance = float.Parse(data[row][10]);
+		// float.Parse uses the invariant culture, so a decimal written as "0.2" reads the same
+		// whatever the current thread culture's separator is.
+		BaseChance = float.Parse(data[row][10], CultureInfo.InvariantCulture);
 		HpValue = int.Parse(data[row][11]);
 		AttackValue = int.Parse(data[row][12]);
 		DefenseValue = int.Parse(data[row][13]);

@@ -1,5 +1,6 @@
 // The data tables the game reads: look up an entry by id or int, walk the ids, refresh the entries from sheet rows.
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 using ItemId = ItemDB.ItemDBID;
@@ -41,6 +42,15 @@ public class TablesTests
         // The price in column 7 does not parse: the columns before it have changed, the later ones not.
         Assert.Throws<System.FormatException>(() => ItemDB.Update(Sheet(entry.row, "", "7", "Name", "Text", "Frame", "Atlas", "Gold", "x")));
         Assert.Equal((7, "Name", "Atlas", 80), (entry.ItemID, entry.ItemDisplayName, entry.AtlasName, entry.PurchasePrice));
+
+        // A device whose culture writes decimals with a comma reads the sheet's "0.2" as 0.2 all the same.
+        row[10] = "0.2";
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { ItemDB.Update(Sheet(entry.row, row)); }
+        finally { CultureInfo.CurrentCulture = culture; }
+        Assert.Equal(0.2f, entry.BaseChance);
+        row[10] = values[9].ToString();
 
         ItemDB.Update(Sheet(entry.row, row));
         Assert.Equal((12111, "Epiphany Horn", "Item_GearRank2WeaponRarity1Assault", 80), (entry.ItemID, entry.ItemDisplayName, entry.AtlasName, entry.PurchasePrice));
