@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Xml.Serialization;
+using System.Globalization;
 
 public partial class MonsterSkillAbilityDB : GoogleDBTable
 {
@@ -119,11 +120,10 @@ public partial class MonsterSkillAbilityDB : GoogleDBTable
 		UseType			= (eUseType)Enum.Parse(typeof(eUseType),data[row][3]);
 		UseValue			= int.Parse(data[row][4]);
 		TargetType			= (eTargetType)Enum.Parse(typeof(eTargetType),data[row][5]);
-		// float.Parse follows the current culture, so a decimal point may be rejected or misread
-		// where the culture uses a comma.
-		TargetRange			= float.Parse(data[row][6]);
+		// float.Parse uses the invariant culture, so a decimal point is read the same on every device.
+		TargetRange			= float.Parse(data[row][6], CultureInfo.InvariantCulture);
 		TargetCount			= int.Parse(data[row][7]);
-		HitRange			= float.Parse(data[row][8]);
+		HitRange			= float.Parse(data[row][8], CultureInfo.InvariantCulture);
 		HitRate			= int.Parse(data[row][9]);
 		HitCount			= int.Parse(data[row][10]);
 		Effect1Type			= (eEffect1Type)Enum.Parse(typeof(eEffect1Type),data[row][11]);
