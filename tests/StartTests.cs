@@ -69,6 +69,20 @@ public class StartTests
 	}
 
 	[Fact]
+	public void LaterLaunchWithTheUserCachedLogsInLoadsThePlayersDataThenAllDataLoaded()
+	{
+		var events = new List<string>();
+		LoadFirstScene(events);
+		new ParseUser { Username = SystemInfo.deviceUniqueIdentifier, Password = "earlier launch" }.SignUpAsync(); // the SDK keeps the user
+		Engine.Step();
+		PlayerPrefs.SetInt("ServerAllData", 1);
+		LoadPreparation(events);
+
+		Assert.Equal(new[] { "revision", "checkNews", "dataReset", "syncAp" }, ParseCloud.Calls.Select(c => c.Name));
+		Assert.Equal(CollectionEvents, events.Where(e => e != "PlayerBasicUpdated").Take(10));
+	}
+
+	[Fact]
 	public void RevisionReplyAsksForAClientUpdateAndForSupport()
 	{
 		LoadFirstScene(new List<string>(), new Dictionary<string, object> { { "success", true }, { "clientUpgrade", true }, { "restrain", 1 } });

@@ -409,8 +409,9 @@ namespace NordeLin.Common
 
         /// <summary>
         /// The ServerAllData pref decides the path. 0 (also the default when unset) marks data as
-        /// present and logs in directly. 1 skips login and goes straight to the player-data
-        /// requests. Any other value does nothing.
+        /// present and logs in directly. 1 on a later launch unpacks and loads the tables before
+        /// login when AllData.zip exists, otherwise does as 0 does; back in Preparation within a
+        /// launch it goes straight to the player-data requests. Any other value does nothing.
         /// </summary>
         private void StartFromFindingAllData()
         {
@@ -436,7 +437,20 @@ namespace NordeLin.Common
             }
             else if (serverAllData == 1)
             {
-                StartCoroutine(WaitToLoadPlayerData());
+                if (_hasAllData)
+                {
+                    StartCoroutine(WaitToLoadPlayerData());
+                }
+                else if (allDataExits)
+                {
+                    RetrieveAllData();
+                }
+                else
+                {
+                    _hasAllData = true;
+                    _loginManager.LoginOk += HandleLoginOk;
+                    _loginManager.LoginOrSignup();
+                }
             }
             
         }
