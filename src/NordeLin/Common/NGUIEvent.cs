@@ -42,7 +42,7 @@ namespace NordeLin.Common
         {
             if (EventTarget != null)
             {
-                FSM.EventData.IntData = AdditionalIntInfo;
+                if (m_trigger != TriggerType.Key) FSM.EventData.IntData = AdditionalIntInfo;
                 EventTarget.SendMessage("SendEvent", EventName, SendMessageOptions.DontRequireReceiver);
             }
         }
