@@ -207,8 +207,15 @@ public class CampScreensTests
 		Assert.Equal(1, news.IsOpen);
 		Assert.Equal(1, PlayerPrefs.GetInt("News1"));
 
+		// The first try is lost on the way; the retry waits a second or more of game time while the frames go on.
+		bool online = false;
+		ParseCloud.SetReply("newsTaken", p => online ? new Dictionary<string, object> { { "success", true }, { "gold", 1500 } } : throw new Exception("network lost"));
 		news.GetNewsReward();
+		Engine.Step(25);
+		Assert.Equal(1, CallCount("newsTaken"));
+		online = true;
 		GameTestHost.RunUntilBroadcast("News/ RewardClaimConfirm");
+		Assert.Equal(2, CallCount("newsTaken"));
 		Assert.Equal(1, Convert.ToInt32(LastCall("newsTaken")["newsId"]));
 		Assert.Equal(1500, Currency.Gold);
 		Assert.Empty(Engine.Exceptions);

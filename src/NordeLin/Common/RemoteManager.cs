@@ -167,6 +167,21 @@ namespace NordeLin.Common {
 			#endregion
 		}
 
+		private void RaiseUnknownError() {
+			if (GeneralOutcome_UnknownError != null) {
+				GeneralOutcome_UnknownError(this, new GeneralOutcome_UnknownErrorEventArgs());
+			}
+		}
+
+		private bool NotifyIfFailed(Task task) {
+			if (!task.IsFaulted && !task.IsCanceled) {
+				return false;
+			}
+			Debug.Log(task.Exception);
+			Loom.DispatchToMainThread(new ThreadDispatchDelegate(RaiseUnknownError));
+			return true;
+		}
+
 		#region Remote data
 		/// <summary>
 		/// Request remote data
@@ -177,6 +192,7 @@ namespace NordeLin.Common {
 				.OrderByDescending("versionMinor")
 				.OrderByDescending("versionSub");
 			generalRecordQuery.Limit(1).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<ParseObject> generalRecords = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					List<ParseObject> generalRecordList = generalRecords.ToList();
@@ -201,6 +217,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerBasic");
 			ParseQuery<PlayerBasic> playerBasicQuery = new ParseQuery<PlayerBasic>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			playerBasicQuery.Limit(1).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerBasic> playerBasics = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					List<PlayerBasic> playerBasicList = playerBasics.ToList();
@@ -224,6 +241,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestOnlyPlayerBasic");
 			ParseQuery<PlayerBasic> playerBasicQuery = new ParseQuery<PlayerBasic>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			playerBasicQuery.Limit(1).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerBasic> playerBasics = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					List<PlayerBasic> playerBasicList = playerBasics.ToList();
@@ -247,6 +265,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerOwnedMonster");
 			ParseQuery<NordeLin.ParseData.Player.PlayerOwnedMonster> ownedMonsterQuery = new ParseQuery<NordeLin.ParseData.Player.PlayerOwnedMonster>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			ownedMonsterQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					IEnumerable<PlayerOwnedMonster> ownedMonsters = t.Result;
 					DataCollection<PlayerOwnedMonster> playerOwnedMonsterDataCollection = new DataCollection<PlayerOwnedMonster>();
@@ -267,6 +286,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerOwnedItem");
 			ParseQuery<PlayerOwnedItem> ownedItemQuery = new ParseQuery<PlayerOwnedItem>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			ownedItemQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					IEnumerable<PlayerOwnedItem> ownedItems = t.Result;
 					DataCollection<PlayerOwnedItem> playerOwnedItemDataCollection = new DataCollection<PlayerOwnedItem>();
@@ -287,6 +307,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerOwnedQuest");
 			ParseQuery<PlayerOwnedQuest> ownedQuestQuery = new ParseQuery<PlayerOwnedQuest>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			ownedQuestQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					IEnumerable<PlayerOwnedQuest> ownedQuests = t.Result;
 					DataCollection<PlayerOwnedQuest> playerOwnedQuestDataCollection = new DataCollection<PlayerOwnedQuest>();
@@ -307,6 +328,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerOwnedSummoner");
 			ParseQuery<PlayerOwnedSummoner> ownedSummonerQuery = new ParseQuery<PlayerOwnedSummoner>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			ownedSummonerQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					IEnumerable<PlayerOwnedSummoner> ownedSummoners = t.Result;
 					DataCollection<PlayerOwnedSummoner> playerOwnedSummonerDataCollection = new DataCollection<PlayerOwnedSummoner>();
@@ -327,6 +349,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerLevelRecord");
 			ParseQuery<PlayerLevelRecord> playerLevelRecordQuery = new ParseQuery<PlayerLevelRecord>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId).OrderBy("levelIndex");
 			playerLevelRecordQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerLevelRecord> playerLevelRecords = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					DataCollection<PlayerLevelRecord> playerLevelRecordDataCollection = new DataCollection<PlayerLevelRecord>();
@@ -347,6 +370,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerStageRecord");
 			ParseQuery<PlayerStageRecord> playerStageRecordQuery = new ParseQuery<PlayerStageRecord>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId).OrderBy("levelIndex").OrderBy("mode").OrderBy("stageIndex");
 			playerStageRecordQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerStageRecord> playerStageRecords = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					DataCollection<PlayerStageRecord> playerStageRecordDataCollection = new DataCollection<PlayerStageRecord>();
@@ -368,6 +392,7 @@ namespace NordeLin.Common {
 			ParseQuery<NordeLin.ParseData.Player.PostNews> postNewsQuery = new ParseQuery<NordeLin.ParseData.Player.PostNews>()
 				.OrderBy("NewsId");
 			postNewsQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PostNews> postNews = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					DataCollection<PostNews> postNewsDataCollection = new DataCollection<PostNews>();
@@ -390,6 +415,7 @@ namespace NordeLin.Common {
 				.WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId)
 				.OrderBy("NewsId");
 			playerNewsQuery.Limit(RequeStart).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerNews> playerNews = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					DataCollection<PlayerNews> playerNewsDataCollection = new DataCollection<PlayerNews>();
@@ -410,6 +436,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerBuilding");
 			ParseQuery<PlayerBuilding> playerBuildingQuery = new ParseQuery<PlayerBuilding>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			playerBuildingQuery.Limit(1).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerBuilding> playerBuildings = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					List<PlayerBuilding> playerBuildingList = playerBuildings.ToList();
@@ -433,6 +460,7 @@ namespace NordeLin.Common {
 			Debug.Log("RequestPlayerRefreshedMonster");
 			ParseQuery<PlayerRefreshedMonster> playerRefreshedMonsterQuery = new ParseQuery<PlayerRefreshedMonster>().WhereEqualTo("playerId", ParseUser.CurrentUser.ObjectId);
 			playerRefreshedMonsterQuery.Limit(1).FindAsync().ContinueWith(t => {
+				if (NotifyIfFailed(t)) return;
 				IEnumerable<PlayerRefreshedMonster> playerRefreshedMonsters = t.Result;
 				Loom.DispatchToMainThread(new ThreadDispatchDelegate(() => {
 					List<PlayerRefreshedMonster> playerRefreshedMonsterList = playerRefreshedMonsters.ToList();
@@ -715,10 +743,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestNewsTaken(newsId, errorOrder + 1);
 				Debug.Log("NewsTaken_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -872,10 +903,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUpgradeLegion(exp, errorOrder + 1);
 				Debug.Log("UpgradeLegion_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -972,10 +1006,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestMonsterRefreshInGeneral(lootType, errorOrder + 1);
 				Debug.Log("MonsterRefreshInGeneral_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1054,10 +1091,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestTakeOutRefreshedMonster(index, takeType, errorOrder + 1);
 				Debug.Log("TakeOutRefreshedMonster_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1104,10 +1144,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestCreateMonster(index, errorOrder + 1);
 				Debug.Log("CreateMonster_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1149,10 +1192,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestMonsterReName(monsterObj, name, errorOrder + 1);
 				Debug.Log("MonsterReName_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1188,10 +1234,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestSetMonsterMark(onMonsterObj, offMonsterObj, markIndex, errorOrder + 1);
 				Debug.Log("SetMonsterMark_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1229,10 +1278,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestEquipGear(equipIndex, monsterObjectId, itemObjectId, unequipObjectId, errorOrder + 1);
 				Debug.Log("EquipGear_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1270,10 +1322,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUnequipGear(equipIndex, monsterObjectId, itemObjectId, errorOrder + 1);
 				Debug.Log("UnequipGear_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1308,10 +1363,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestDisarm(monsterObjectId, errorOrder + 1);
 				Debug.Log("CheckDisarm_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1351,10 +1409,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestCheckAllItemExist(items, errorOrder + 1);
 				Debug.Log("CheckAllItemExist_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1390,10 +1451,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestEquipAll(monsterObjectId, gears, errorOrder + 1);
 				Debug.Log("EquipAll_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1496,10 +1560,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUpgradeSkill(monsterObjectId, itemObjectId, skillIndex, errorOrder + 1);
 				Debug.Log("UpgradeSkill_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1535,10 +1602,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestChangeSummoner(monsterObjectId, summonerObjectId, errorOrder + 1);
 				Debug.Log("ChangeSummoner_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1585,10 +1655,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUpgradeSummonerRank(summonerObjectId, itemObjectId, errorOrder + 1);
 				Debug.Log("UpgradeSummonerRank_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1692,10 +1765,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUpgradeSummonerCount(summonerObjectId, itemObjectId, countIndex, errorOrder + 1);
 				Debug.Log("UpgradeSummonerCount_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1748,10 +1824,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUpgradeSummonerLv(summonerObjectId, gotoLv, errorOrder + 1);
 				Debug.Log("UpgradeSummonerLv_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1798,10 +1877,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestDismissMonster(monsterObjectId, errorOrder + 1);
 				Debug.Log("DismissMonster_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1849,10 +1931,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestSyncAp(errorOrder + 1);
 				Debug.Log("SyncAp_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1892,10 +1977,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestRefillAp(errorOrder + 1);
 				Debug.Log("RefillAp_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -1976,10 +2064,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestStartBattle(levelIndex, mode, stageIndex, checkAp, errorOrder + 1);
 				Debug.Log("StartBattle_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2022,10 +2113,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestAdjustMonsterFormation(selectedMonsters, errorOrder + 1);
 				Debug.Log("AdjustMonsterFormation_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2105,10 +2199,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestOpenChest(chestItemId, keyItemId, errorOrder + 1);
 				Debug.Log("OpenChest_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2166,10 +2263,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestBuyItem(itemId, amount, errorOrder + 1);
 				Debug.Log("BuyItem_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2215,10 +2315,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestSellItem(itemId, errorOrder + 1);
 				Debug.Log("SellItem_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2266,10 +2369,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestUseItem(itemObjectId, errorOrder + 1);
 				Debug.Log("UseItem_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2306,10 +2412,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestGainItem(itemId, amount, errorOrder + 1);
 				Debug.Log("GainItem_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2392,10 +2501,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestTakeLevelReward(levelIndex, mode, stepToTake, errorOrder + 1);
 				Debug.Log("TakeLevelReward_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2436,10 +2548,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestGainCrystal(amount, verifiedID, errorOrder + 1);
 				Debug.Log("GainCrystal_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2481,10 +2596,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestBuyCrystal(id, verifiedID, version, errorOrder + 1);
 				Debug.Log("BuyCrystal_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2524,10 +2642,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestGainGold(amount, errorOrder + 1);
 				Debug.Log("GainGold_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2567,10 +2688,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestAddAp(amount, errorOrder + 1);
 				Debug.Log("AddAp_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2610,10 +2734,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestChangeName(displayName, errorOrder + 1);
 				Debug.Log("ChangeName_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2666,10 +2793,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestReChangeName(displayName, cost, errorOrder + 1);
 				Debug.Log("ChangeName_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2726,10 +2856,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestRankPlayer(errorOrder + 1);
 				Debug.Log("RankPlayer_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2779,10 +2912,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestCompleteQuest(questId, stepToTake, errorOrder + 1);
 				Debug.Log("CompleteQuest_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2897,10 +3033,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestWinBattle(levelIndex, mode, stageIndex, clearRank, errorOrder + 1);
 				Debug.Log("WinBattle_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2941,10 +3080,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestWinBattleMore(levelIndex, mode, stageIndex, clearRank, errorOrder + 1);
 				Debug.Log("WinBattleMore_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -2992,10 +3134,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestWinBattleMoreCont(levelIndex, mode, errorOrder + 1);
 				Debug.Log("WinBattleMoreCont_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3039,10 +3184,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequestItemAddExp(monsterObj, itemObj, errorOrder + 1);
 				Debug.Log("ItemAddExp_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3085,10 +3233,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequeStageReset(levelIndex, mode, stageIndex, errorOrder + 1);
 				Debug.Log("StageReset_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3171,10 +3322,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequeDailyTaken(errorOrder + 1);
 				Debug.Log("DailyTaken_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3229,10 +3383,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequeSetFlag(id, cost, errorOrder + 1);
 				Debug.Log("SetFlag_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3275,6 +3432,9 @@ namespace NordeLin.Common {
 				RequeTest(count, errorOrder + 1);
 				Debug.Log("count = " + count + "; errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3322,10 +3482,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequeBuildingReset(errorOrder + 1);
 				Debug.Log("BuildingReset_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
@@ -3361,10 +3524,13 @@ namespace NordeLin.Common {
 			else if(errorOrder < ErrorLimit){
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
-				Thread.Sleep (sleepTime);
+				yield return new WaitForSeconds (sleepTime / 1000f);
 				RequeBuildingUpgrade(type, level, errorOrder + 1);
 				Debug.Log("BuildingReset_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
+			}
+			else {
+				RaiseUnknownError();
 			}
 		}
 		
