@@ -102,6 +102,11 @@ namespace NordeLin
                             {
                                 ParseCloud.CallFunctionAsync<String>("setupInitialCreation", new Dictionary<string, object>()).ContinueWith(s =>
                                     {
+                                        if (s.IsFaulted || s.IsCanceled)
+                                        {
+                                            Debug.Log("Initial setup failed: " + s.Exception);
+                                            return;
+                                        }
                                         String result = s.Result;
                                     }
                                 );
