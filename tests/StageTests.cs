@@ -174,6 +174,9 @@ public class StageTests
 			stages.OwnThisLevel, stages.FlagAtlasName, stages.LevelRewardState));
 		Assert.All(Enumerable.Range(0, 10).Select(i => stages.StageInfos.GetItem(i)), s => Assert.Equal((true, "Star_03"), (s.Unlocked, s.RankAtlasName)));
 
+		dataManager.LevelSelected(3); // no records: nothing stays from level 1
+		Assert.Equal((0, 0, 0, false), (stages.LevelNormalStarAmount, stages.LevelCurrentModeStarAmount, stages.LevelRewardState, stages.StageInfos.GetItem(0).Unlocked));
+
 		stages = OpenLevel(1);
 		Assert.Equal(("Runeville", 2, false), (stages.Title, stages.LevelNormalStarAmount, stages.OwnThisLevel));
 		Assert.Equal((true, "Stage 11", false), (stages.StageInfos.GetItem(0).Unlocked, stages.StageInfos.GetItem(0).Title, stages.StageInfos.GetItem(1).Unlocked));

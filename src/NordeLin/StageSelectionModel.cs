@@ -186,6 +186,7 @@ namespace NordeLin {
       this.HudContext.IslandAtlasName         = allLevelInfoAll [levelIndex - 1].DefaultIslandSpriteName;
       this.HudContext.CurrentAp               = this._cachedDataManager.PlayerBasic.RemainingAp;
       //一般或菁英模式第x關領取獎勵進度1/0/0
+      this.HudContext.LevelRewardState = 0;
       foreach(PlayerLevelRecord allPlayerLevelRecord in allPlayerLevelRecords) {
         if (allPlayerLevelRecord.LevelIndex == levelIndex &&  allPlayerLevelRecord.Mode == (int) SelectedMode) {
           this.HudContext.LevelRewardState = allPlayerLevelRecord.RewardStep;
@@ -241,8 +242,9 @@ namespace NordeLin {
 
       //一般模式目前等級所有關卡星數
       int starCount_n                     = 0;
-      // LevelNormalStarAmount is only written inside the loop, so with no normal records it keeps
-      // its old value; the elite branch below resets to 0 instead.
+      this.HudContext.LevelNormalStarAmount   = 0;
+      // LevelNormalStarAmount starts at 0, so with no normal records it shows 0, as the elite
+      // branch below does.
       foreach(PlayerStageRecord playerStageRecord_n in playerStageRecords_n) {
         starCount_n                      += playerStageRecord_n.Rank;
         this.HudContext.LevelNormalStarAmount   = starCount_n;
@@ -279,6 +281,7 @@ namespace NordeLin {
 
           // get star count in this level
           int locLevelStarCount = 0;
+          this.HudContext.LevelCurrentModeStarAmount      = 0;
 
           // Stages with a record are shown unlocked in record order; the rest stay locked and only
           // show their title.
