@@ -680,6 +680,7 @@ namespace NordeLin
                 }
 
                 List<PlayerOwnedSummoner> ownedSummoners = _cachedDataManager.PlayerOwnedSummonerCollection.Datas;
+                monsterInfoItem.CurrentSummonerGroupAmount = 0;
                 // Three summoner groups per monster. Group j looks for an owned summoner of kind
                 // 1, 4 or 7 linked to this monster.
                 for (int j = 0; j < 3; j++)
@@ -700,6 +701,7 @@ namespace NordeLin
                     string summonerId = GetSummonerId(randomKindIndex);
 
                     string singleSummonerObjectId = string.Empty;
+                    summonerInfoItem.LinkWithMonster = false;
                     foreach (var summoner in ownedSummoners)
                     {
                         string ownedSummonerId = summoner.SummonerId;
