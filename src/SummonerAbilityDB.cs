@@ -5,6 +5,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 /// <summary>
@@ -229,23 +230,23 @@ public class SummonerAbilityDB : GoogleDBTable
         
     BaseHP = Int32.Parse(data[row][5]);
         
-    // Single.Parse and Int32.Parse use the current culture's number format, so how the decimal
-    // cells are read depends on that setting.
-    AddHP = Single.Parse(data[row][6]);
+    // The decimal cells are read with the invariant culture, so a dot is always the decimal
+    // separator whatever the device setting.
+    AddHP = Single.Parse(data[row][6], CultureInfo.InvariantCulture);
         
-    HPRateRank = Single.Parse(data[row][7]);
+    HPRateRank = Single.Parse(data[row][7], CultureInfo.InvariantCulture);
         
     BaseMP = Int32.Parse(data[row][8]);
         
-    AddMP = Single.Parse(data[row][9]);
+    AddMP = Single.Parse(data[row][9], CultureInfo.InvariantCulture);
         
-    MPRateRank = Single.Parse(data[row][10]);
+    MPRateRank = Single.Parse(data[row][10], CultureInfo.InvariantCulture);
         
     BaseDEF = Int32.Parse(data[row][11]);
         
-    AddDEF = Single.Parse(data[row][12]);
+    AddDEF = Single.Parse(data[row][12], CultureInfo.InvariantCulture);
         
-    DEFRateRank = Single.Parse(data[row][13]);
+    DEFRateRank = Single.Parse(data[row][13], CultureInfo.InvariantCulture);
         
     // Parsed as a plain integer and stored with no range check.
     SuccessRates = Int32.Parse(data[row][14]);
