@@ -641,7 +641,7 @@ public class BattleUI : MonoBehaviour {
 			timeBarUI.enabled = true;
 
 			// Until _allyHpMax is captured below it is 0, giving NaN on the first frame.
-			float hpMin = (float)_allyHpCurrent / _allyHpMax;
+			float hpMin = _allyHpCurrent / _allyHpMax;
 
 			//hp bar text
 			allyHpPercent.text =  Mathf.FloorToInt (hpMin * 100).ToString () + "%";
@@ -686,10 +686,10 @@ public class BattleUI : MonoBehaviour {
 		// 0.02s closes 2%; at timeScale 0 the bars freeze.
 		allyCurrentDeductedHp = Mathf.Lerp(allyCurrentDeductedHp, allyTotalDeducedHp, hpReduceSpeed * Time.deltaTime);
 		_allyHpCurrent = _allyHpMax - allyCurrentDeductedHp;
-		allyHpBarUI.value = (float)_allyHpCurrent / _allyHpMax;
+		allyHpBarUI.value = _allyHpCurrent / _allyHpMax;
 
 		opponentCurrentDeductedHp = Mathf.Lerp(opponentCurrentDeductedHp, opponentTotalDeductedHp, hpReduceSpeed * Time.deltaTime);
 		_opponentHpCurrent = _opponentHpMax - opponentCurrentDeductedHp;
-		opponentHpBarUI.value = (float)_opponentHpCurrent / _opponentHpMax;
+		opponentHpBarUI.value = _opponentHpCurrent / _opponentHpMax;
 	}
 }

@@ -622,30 +622,30 @@ public partial class LevelMonsterLayoutIIDB : GoogleDBTable
     	public override void UpdateValues(Dictionary<uint, List<string>> data)
     	{
     		// A row missing from the data leaves every field unchanged rather than resetting it.
-    		if (!data.ContainsKey((uint)row))
+    		if (!data.ContainsKey(row))
     			return;
     			
 			// Int32.Parse throws on an empty cell, a non-integer, or a value outside the int
 			// range. A throw partway through leaves the fields above it already updated and the
 			// rest holding their old values.
-			Mode = Int32.Parse(data[(uint)row][1]);
-			Level = Int32.Parse(data[(uint)row][2]);
-			Stage = Int32.Parse(data[(uint)row][3]);
-			Position = Int32.Parse(data[(uint)row][4]);
-			MonsterType = Int32.Parse(data[(uint)row][5]);
-			MonsterLv = Int32.Parse(data[(uint)row][6]);
-			GearSlot1 = Int32.Parse(data[(uint)row][7]);
-			GearSlot2 = Int32.Parse(data[(uint)row][8]);
-			GearSlot3 = Int32.Parse(data[(uint)row][9]);
-			GearSlot4 = Int32.Parse(data[(uint)row][10]);
-			GearSlot5 = Int32.Parse(data[(uint)row][11]);
-			GearSlot6 = Int32.Parse(data[(uint)row][12]);
-			SkillLv1 = Int32.Parse(data[(uint)row][13]);
-			SkillLv2 = Int32.Parse(data[(uint)row][14]);
-			SkillLv3 = Int32.Parse(data[(uint)row][15]);
-			SummonerType = Int32.Parse(data[(uint)row][16]);
-			SummonerLv = Int32.Parse(data[(uint)row][17]);
-			SummonerArraySize = Int32.Parse(data[(uint)row][18]);
+			Mode = Int32.Parse(data[row][1]);
+			Level = Int32.Parse(data[row][2]);
+			Stage = Int32.Parse(data[row][3]);
+			Position = Int32.Parse(data[row][4]);
+			MonsterType = Int32.Parse(data[row][5]);
+			MonsterLv = Int32.Parse(data[row][6]);
+			GearSlot1 = Int32.Parse(data[row][7]);
+			GearSlot2 = Int32.Parse(data[row][8]);
+			GearSlot3 = Int32.Parse(data[row][9]);
+			GearSlot4 = Int32.Parse(data[row][10]);
+			GearSlot5 = Int32.Parse(data[row][11]);
+			GearSlot6 = Int32.Parse(data[row][12]);
+			SkillLv1 = Int32.Parse(data[row][13]);
+			SkillLv2 = Int32.Parse(data[row][14]);
+			SkillLv3 = Int32.Parse(data[row][15]);
+			SummonerType = Int32.Parse(data[row][16]);
+			SummonerLv = Int32.Parse(data[row][17]);
+			SummonerArraySize = Int32.Parse(data[row][18]);
 			
     	}
     

@@ -611,7 +611,7 @@ public partial class LevelMonsterLayoutVDB : GoogleDBTable {
         LevelMonsterLayoutVDBID[] keys = _db.Keys.ToArray();
         // The int overload excludes its upper bound, so index stays in 0..Length-1. For 500 rows
         // that is 0..499.
-        int index = UnityEngine.Random.Range(0, (int)keys.Length);
+        int index = UnityEngine.Random.Range(0, keys.Length);
         return Get(keys[index]);
     }
 

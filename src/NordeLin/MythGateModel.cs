@@ -31,7 +31,7 @@ namespace NordeLin
 			// A DataManager must exist in the scene, or the subscriptions below throw. The
 			// handlers are attached here and detached only when DataManager raises
 			// UnregisterWithDataManager.
-			this._cachedDataManager = GameObject.FindObjectOfType<DataManager>() as DataManager;
+			this._cachedDataManager = GameObject.FindObjectOfType<DataManager>();
 			this._cachedDataManager.UnregisterWithDataManager += HandleUnregisterWithDataManager;
 			this._cachedDataManager.PlayerRefreshedMonsterUpdated += HandlePlayerRefreshedMonsterUpdated;
 			this._cachedDataManager.PlayerOwnedItemUpdated += HandlePlayerOwnedItemUpdated;

@@ -637,7 +637,7 @@ namespace NordeLin {
     /// </summary>
     public void UpdateCurrentAp() {
       // Update value
-      this.HudContext.CurrentAp = (int) 120;
+      this.HudContext.CurrentAp = 120;
     }
 
     /// <summary>

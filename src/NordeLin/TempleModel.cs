@@ -48,7 +48,7 @@ namespace NordeLin
         private void Awake()
         {
             // Requires a DataManager in the scene; every later member dereferences this cache.
-            _cachedDataManager = FindObjectOfType<DataManager>() as DataManager;
+            _cachedDataManager = FindObjectOfType<DataManager>();
             _cachedDataManager.UnregisterWithDataManager += HandleUnregisterWithDataManager;
             _cachedDataManager.PlayerOwnedMonsterUpdated += HandlePlayerOwnedMonsterUpdated; // listen and update event
             _cachedDataManager.PlayerOwnedItemUpdated += HandlePlayerOwnedItemUpdated; // listen and update event

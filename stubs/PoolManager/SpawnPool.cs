@@ -19,7 +19,7 @@ namespace PathologicalGames
             }
             if (instance == null)
             {
-                instance = ((GameObject)Instantiate(prefab.gameObject)).transform;
+                instance = Instantiate(prefab.gameObject).transform;
                 _prefabOf[instance] = prefab;
             }
             instance.parent = transform;
