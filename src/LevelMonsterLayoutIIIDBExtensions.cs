@@ -1,20 +1,20 @@
-    using DarkestDungeonLayoutID = LevelMonsterLayoutIIIDB.LevelMonsterLayoutIIIDBID;
+    using LevelMonsterLayoutIIIDBID = LevelMonsterLayoutIIIDB.LevelMonsterLayoutIIIDBID;
 
 public static partial class LevelMonsterLayoutIIIDBExtensions
 {
     /// <summary>
     /// Ignores the receiver value; every identifier yields the same fixed bounds R1 and R500.
     /// </summary>
-    public static DarkestDungeonLayoutID First(this DarkestDungeonLayoutID e)
+    public static LevelMonsterLayoutIIIDBID First(this LevelMonsterLayoutIIIDBID e)
     {
-        return DarkestDungeonLayoutID.R1;
+        return LevelMonsterLayoutIIIDBID.R1;
     }
 
     /// <summary>
     /// Returned bound is inclusive, so callers stepping the range should include R500.
     /// </summary>
-    public static DarkestDungeonLayoutID Last(this DarkestDungeonLayoutID e)
+    public static LevelMonsterLayoutIIIDBID Last(this LevelMonsterLayoutIIIDBID e)
     {
-        return DarkestDungeonLayoutID.R500;
+        return LevelMonsterLayoutIIIDBID.R500;
     }
 }
