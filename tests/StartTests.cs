@@ -1,5 +1,5 @@
-// The start: the first launch signs the device up and loads the player's data, the revision check, the server replies'
-// rules and the 30-s watchdog, and the PlayMaker reads of the player's data.
+// The start: the first launch signs the device up and loads the player's data, a later launch logs the kept user in,
+// the revision check, the server replies' rules and the 30-s watchdog, and the PlayMaker reads of the player's data.
 using System;
 using System.Collections.Generic;
 using System.IO;
