@@ -23,8 +23,8 @@ namespace NordeLin.Common
     public class DataManager : MonoBehaviour
     {
         /// <summary>
-        /// The commented-out-of-use style names below are file names inside persistentDataPath;
-        /// each .dat file maps one to one onto a collection property.
+        /// The names below are file names inside persistentDataPath; each table's .dat file maps
+        /// one to one onto a collection property.
         /// </summary>
         private static readonly string generalRecordFileName = "GeneralRecord.dat";
 
@@ -105,7 +105,8 @@ namespace NordeLin.Common
 
         /// <summary>
         /// Polled by GuardForGettingAllData. It becomes true either after the unpacked tables are
-        /// loaded or straight away on the first run (ServerAllData pref 0).
+        /// loaded or straight away on the first run (ServerAllData pref 0) and on a later launch
+        /// without AllData.zip.
         /// </summary>
         private bool _hasAllData;
 
@@ -1313,11 +1314,11 @@ namespace NordeLin.Common
             _remoteManager.RequestBuyItem(itemId, amount, errorOrder);
         }
 
-        public void SellItem(string itemId, int errorOrder)
+        public void SellItem(string itemObjectId, int errorOrder)
         {
             StartDataLoadingCounter();
             Debug.Log("SellItem");
-            _remoteManager.RequestSellItem(itemId, errorOrder);
+            _remoteManager.RequestSellItem(itemObjectId, errorOrder);
         }
 
 
@@ -3920,7 +3921,7 @@ namespace NordeLin.Common
         /// </summary>
         public PlayerOwnedItem GetItemId(string itemObjectId)
         {
-            IEnumerable<PlayerOwnedItem> playerOwnedItem = PlayerOwnedItemCollection.Datas.Where(gearId => gearId.ObjectId == itemObjectId);
+            IEnumerable<PlayerOwnedItem> playerOwnedItem = PlayerOwnedItemCollection.Datas.Where(item => item.ObjectId == itemObjectId);
             List<PlayerOwnedItem> playerOwnedItemList = playerOwnedItem.ToList();
             if (playerOwnedItemList.Count == 0)
             {
@@ -3934,7 +3935,7 @@ namespace NordeLin.Common
         /// </summary>
         public PlayerOwnedItem GetItemObjectId(string itemId)
         {
-            IEnumerable<PlayerOwnedItem> playerOwnedItem = PlayerOwnedItemCollection.Datas.Where(itemObjectId => itemObjectId.ItemId == itemId);
+            IEnumerable<PlayerOwnedItem> playerOwnedItem = PlayerOwnedItemCollection.Datas.Where(item => item.ItemId == itemId);
             List<PlayerOwnedItem> playerOwnedItemList = playerOwnedItem.ToList();
             if (playerOwnedItemList.Count == 0)
             {
@@ -3957,14 +3958,14 @@ namespace NordeLin.Common
 
         public List<PlayerOwnedMonster> GetPlayerInFormationMonsterList()
         {
-            IEnumerable<PlayerOwnedMonster> playerOwnedMonster = PlayerOwnedMonsterCollection.Datas.Where(monster => { bool formationState = true; return monster.FormationAssigned == formationState; });
+            IEnumerable<PlayerOwnedMonster> playerOwnedMonster = PlayerOwnedMonsterCollection.Datas.Where(monster => monster.FormationAssigned);
             List<PlayerOwnedMonster> playerOwnedMonsterList = playerOwnedMonster.ToList();
             return playerOwnedMonsterList;
         }
 
         public List<PlayerOwnedMonster> GetPlayerNotInFormationMonsterList()
         {
-            IEnumerable<PlayerOwnedMonster> playerOwnedMonster = PlayerOwnedMonsterCollection.Datas.Where(monster => { bool formationState = true; return monster.FormationAssigned != formationState; });
+            IEnumerable<PlayerOwnedMonster> playerOwnedMonster = PlayerOwnedMonsterCollection.Datas.Where(monster => !monster.FormationAssigned);
             List<PlayerOwnedMonster> playerOwnedMonsterList = playerOwnedMonster.ToList();
             return playerOwnedMonsterList;
         }

@@ -958,10 +958,10 @@ namespace NordeLin.Common {
 
 							canGet = function_result.TryGetValue("refreshedResult", out refreshedResult);
 							if (canGet) {
-								List<object> someList = refreshedResult as List<object>;
+								List<object> refreshedList = refreshedResult as List<object>;
 								
 								int index = 0;
-								foreach(object listContent in someList){
+								foreach(object listContent in refreshedList){
 									Dictionary<string, object> content = listContent as Dictionary<string, object>;
 									foreach(KeyValuePair<string, object> dictContent in content){
 										if(dictContent.Key.ToString() == "canGet"){
@@ -1107,9 +1107,9 @@ namespace NordeLin.Common {
 		#endregion
 
 		#region CreateMonster
-		IEnumerator CallCreateMonster(int index, int errorOrder){
+		IEnumerator CallCreateMonster(int monsterID, int errorOrder){
 			Dictionary<string, object> inParams = new Dictionary<string, object>();
-			inParams.Add("monsterID", index);
+			inParams.Add("monsterID", monsterID);
 			
 			Task<IDictionary<string, object>> task = 
 				ParseCloud.CallFunctionAsync<IDictionary<string, object>>("CreateMonster",inParams);
@@ -1145,7 +1145,7 @@ namespace NordeLin.Common {
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
 				yield return new WaitForSeconds (sleepTime / 1000f);
-				RequestCreateMonster(index, errorOrder + 1);
+				RequestCreateMonster(monsterID, errorOrder + 1);
 				Debug.Log("CreateMonster_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
 			}
@@ -1154,8 +1154,8 @@ namespace NordeLin.Common {
 			}
 		}
 		
-		public void RequestCreateMonster(int index, int errorOrder){
-			StartCoroutine (CallCreateMonster(index, errorOrder));
+		public void RequestCreateMonster(int monsterID, int errorOrder){
+			StartCoroutine (CallCreateMonster(monsterID, errorOrder));
 		}
 		#endregion
 
@@ -2279,9 +2279,9 @@ namespace NordeLin.Common {
 		#endregion
 
 		#region SellItem
-		IEnumerator CallSellItem(string itemId, int errorOrder){
+		IEnumerator CallSellItem(string itemObjectId, int errorOrder){
 			Dictionary<string, object> inParams = new Dictionary<string, object>();
-			inParams.Add("itemObjectId", itemId);
+			inParams.Add("itemObjectId", itemObjectId);
 			
 			Task<IDictionary<string, object>> task = 
 				ParseCloud.CallFunctionAsync<IDictionary<string, object>>("sellItem",inParams);
@@ -2316,7 +2316,7 @@ namespace NordeLin.Common {
 				
 				int sleepTime = UnityEngine.Random.Range (RequeStart, RequeEnd);
 				yield return new WaitForSeconds (sleepTime / 1000f);
-				RequestSellItem(itemId, errorOrder + 1);
+				RequestSellItem(itemObjectId, errorOrder + 1);
 				Debug.Log("SellItem_errorOrder = " + errorOrder);
 				Debug.Log(task.Exception.Message);
 			}
@@ -2325,8 +2325,8 @@ namespace NordeLin.Common {
 			}
 		}
 		
-		public void RequestSellItem(string itemId, int errorOrder){
-			StartCoroutine (CallSellItem(itemId, errorOrder));
+		public void RequestSellItem(string itemObjectId, int errorOrder){
+			StartCoroutine (CallSellItem(itemObjectId, errorOrder));
 		}
 		#endregion
 
