@@ -264,11 +264,11 @@ namespace NordeLin
 			EZData.Collection<FlagInfoItem> items = HudContext.FlagInfos;
 			// The flag list is kept at exactly 11 entries. A positive difference adds placeholders
 			// and a negative one trims from the end.
-			int complementLarge = 11 - items.Count;
+			int placeHolderCount = 11 - items.Count;
 			
-			if(complementLarge != 0)
+			if(placeHolderCount != 0)
 			{
-				AddOrRemoveItemInfoPlaceHolder(items , complementLarge);
+				AddOrRemoveItemInfoPlaceHolder(items , placeHolderCount);
 			}
 
 			// Runs on every refresh, so flag sprites and prices are rewritten even when the count

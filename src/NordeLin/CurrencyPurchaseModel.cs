@@ -66,8 +66,8 @@ namespace NordeLin
 		/// </summary>
 		public void SetCurrencyPurchase()
 		{
-			List<PlayerOwnedQuest> okQuestCollection = _cachedDataManager.PlayerOwnedQuestCollection.Datas;
-			foreach(PlayerOwnedQuest questValue in okQuestCollection)
+			List<PlayerOwnedQuest> playerOwnedQuestCollection = _cachedDataManager.PlayerOwnedQuestCollection.Datas;
+			foreach(PlayerOwnedQuest questValue in playerOwnedQuestCollection)
 			{
 				if(questValue.QuestId == "99")
 				{

@@ -69,8 +69,8 @@ namespace NordeLin
         private void HandlePlayerStageRecordUpdated(object sender, System.EventArgs e)
         {
 
-            var compareTag = PlayerPrefs.GetInt("StageSelection");
-            if (compareTag == 1)
+            var stageSelection = PlayerPrefs.GetInt("StageSelection");
+            if (stageSelection == 1)
             { LoadDataAfterBattleFirst(); }
         }
 

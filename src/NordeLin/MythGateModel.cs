@@ -142,7 +142,7 @@ namespace NordeLin
 			var monsters = refreshedMonster.RefreshedMonsters;
 			
 			var playerLevel = this._cachedDataManager.PlayerBasic.Level;			
-			var monsterOwnLimit = this._cachedDataManager.PlayerOwnedMonsterCollection;			
+			var ownedMonsters = this._cachedDataManager.PlayerOwnedMonsterCollection;			
 			this.HudContext.OwnMonsterMax = this._cachedDataManager.GetLegionAll(playerLevel).MonsterOwnLimit;
 						
 			int index = 0;

@@ -73,11 +73,11 @@ namespace NordeLin
 			EZData.Collection<NewsInfoItem> newsInfos = HudContext.NewsInfos;
 			// Positive means rows must be added, negative means trailing rows must be dropped;
 			// rows are matched to news entries by position.
-			int beDeleted = newses.Count - newsInfos.Count;
-			if (beDeleted != 0)
+			int countDifference = newses.Count - newsInfos.Count;
+			if (countDifference != 0)
 			{
 				// extra news already ended. clean up.
-				AddOrRemoveItemInfoPlaceHolder (newsInfos, beDeleted);
+				AddOrRemoveItemInfoPlaceHolder (newsInfos, countDifference);
 			}
 			// FillInData reads newses[i] for every row, so the row count has to equal the news
 			// count before this call.

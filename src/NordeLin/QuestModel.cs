@@ -443,15 +443,15 @@ namespace NordeLin
 				
 				foreach(PlayerOwnedMonster playerOwnedMonster in playerOwnedMonsterCollection)
 				{					
-					ICollection<IList<int>> tickets = playerOwnedMonster.Skill.Values;
+					ICollection<IList<int>> skillLevelLists = playerOwnedMonster.Skill.Values;
 					
-					foreach (IList<int> gears in tickets)
+					foreach (IList<int> skillLevels in skillLevelLists)
 			        {
-			        	foreach (int gear in gears)
+			        	foreach (int skillLevel in skillLevels)
 				        {						        			
-				            if(gear > reachLevel)
+				            if(skillLevel > reachLevel)
 				            {
-				            	reachLevel = gear;
+				            	reachLevel = skillLevel;
 				            }
 				        }
 			        }

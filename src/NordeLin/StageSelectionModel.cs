@@ -627,8 +627,8 @@ namespace NordeLin {
     }
 
     public void SelectLootItem(int stageIndex, int lootIndex) {
-      var stageInfoCollection = this.HudContext.StageInfos.GetItem(stageIndex).StageLoots;
-      stageInfoCollection.SelectItem(lootIndex);
+      var stageLootCollection = this.HudContext.StageInfos.GetItem(stageIndex).StageLoots;
+      stageLootCollection.SelectItem(lootIndex);
     }
 
 

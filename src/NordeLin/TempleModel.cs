@@ -697,8 +697,8 @@ namespace NordeLin
                     int randomRank = UnityEngine.Random.Range(1, 6);
 
                     // Gives 1, 3 or 5, which GetSummonerId maps to "101", "401" or "701".
-                    int randomKindIndex = j * 2 + 1;
-                    string summonerId = GetSummonerId(randomKindIndex);
+                    int kindIndex = j * 2 + 1;
+                    string summonerId = GetSummonerId(kindIndex);
 
                     string singleSummonerObjectId = string.Empty;
                     summonerInfoItem.LinkWithMonster = false;
@@ -1023,7 +1023,7 @@ namespace NordeLin
                     maxSortId = monster.SortID;
                 }
             }
-            List<PlayerOwnedMonster> levelOrdered = new List<PlayerOwnedMonster>();
+            List<PlayerOwnedMonster> sortIdOrdered = new List<PlayerOwnedMonster>();
             // Monsters with a negative SortID never match and are left out.
             for (int i = 0; i <= maxSortId; i++)
             {
@@ -1031,7 +1031,7 @@ namespace NordeLin
                 {
                     if (monster.SortID == i)
                     {
-                        levelOrdered.Add(monster);
+                        sortIdOrdered.Add(monster);
                     }
                 }
             }
@@ -1042,7 +1042,7 @@ namespace NordeLin
             for (int i = 0; i < rank5Index; i++)
             {
                 int currentRank4Index = 5 - i;
-                foreach (var monster in levelOrdered)
+                foreach (var monster in sortIdOrdered)
                 {
                     string monsterId = monster.BasicMonsterId;
                     int monsterIdIntType = System.Convert.ToInt32(monsterId);
@@ -1302,18 +1302,18 @@ namespace NordeLin
             return result;
         }
 
-        private Color GetStatusColorByGear(int smc)
+        private Color GetStatusColorByGear(int difference)
         {
             Color result = new Color(197f / 255, 197f / 255, 197f / 255, 1);
-            if (smc == 0)
+            if (difference == 0)
             {
                 result = new Color(197f / 255, 197f / 255, 197f / 255, 1);
             }
-            else if (smc > 0)
+            else if (difference > 0)
             {
                 result = Color.green;
             }
-            else if (smc < 0)
+            else if (difference < 0)
             {
                 result = Color.red;
             }

@@ -4,7 +4,7 @@ using NordeLin.Common;
 namespace NordeLin.Preparation.PlayMaker.Action
 {
 	/// <summary>
-	/// The class name differs from the file name; PlayMaker lists the action under the class name.
+	/// Looks the StorehouseModel up and finishes; it sends no purchase.
 	/// </summary>
 	[ActionCategory("[NordeLin] Preparation")]
 	[HelpUrl ("")]
