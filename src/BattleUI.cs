@@ -78,7 +78,7 @@ public class BattleUI : MonoBehaviour {
 	/// <summary>
 	/// Seconds left before auto start fires; reset to 3 only when auto start is switched off.
 	/// </summary>
-	private float _isAutoStartCount = 3f;
+	private float _autoStartCountdown = 3f;
 	private bool _isAutoStart;
 	
 	private bool isBattleOver;
@@ -143,7 +143,7 @@ public class BattleUI : MonoBehaviour {
 		{
 			PlayerPrefs.SetInt("AutoStart", 0);
 			autoStartSprite.SetActive(false);
-			_isAutoStartCount = 3f;
+			_autoStartCountdown = 3f;
 			autoStartCount.text = "Auto Start in " + "3";
 		}
 		// Re-read after the toggle so the countdown state follows the value just saved.
@@ -592,11 +592,11 @@ public class BattleUI : MonoBehaviour {
 
 	void Update() {
 		if (_isAutoStart) {
-			_isAutoStartCount -= Time.deltaTime;
-			autoStartCount.text = "Auto Start in " + Mathf.FloorToInt (_isAutoStartCount).ToString ();
+			_autoStartCountdown -= Time.deltaTime;
+			autoStartCount.text = "Auto Start in " + Mathf.FloorToInt (_autoStartCountdown).ToString ();
 			// Also checks _startGamePlay so a manual start during the countdown does not start the
 			// battle twice.
-			if (_isAutoStartCount < 0.0f && !_startGamePlay) {
+			if (_autoStartCountdown < 0.0f && !_startGamePlay) {
 				PressBattle(); 
 				_isAutoStart = false;
 			}
@@ -641,25 +641,25 @@ public class BattleUI : MonoBehaviour {
 			timeBarUI.enabled = true;
 
 			// Until _allyHpMax is captured below it is 0, giving NaN on the first frame.
-			float hpMin = _allyHpCurrent / _allyHpMax;
+			float allyHpRatio = _allyHpCurrent / _allyHpMax;
 
 			//hp bar text
-			allyHpPercent.text =  Mathf.FloorToInt (hpMin * 100).ToString () + "%";
+			allyHpPercent.text =  Mathf.FloorToInt (allyHpRatio * 100).ToString () + "%";
 
 			//hp bar milestone
-			if (hpMin < 0.75f) {
+			if (allyHpRatio < 0.75f) {
 				rank03Line.SetActive(false);	
 			} else {
 				rank03Line.SetActive(true);	
 			}
 			
-			if (hpMin < 0.50f) {
+			if (allyHpRatio < 0.50f) {
 				rank02Line.SetActive(false);	
 			} else {
 				rank02Line.SetActive(true);	
 			}
 			
-			if (hpMin < 0.25f) {
+			if (allyHpRatio < 0.25f) {
 				rank01Line.SetActive(false);	
 			} else {
 				rank01Line.SetActive(true);	

@@ -517,10 +517,8 @@ public class CreateAll : MonoBehaviour
 
             MonsterAndSummonerContext contextData = new MonsterAndSummonerContext();
             contextData.monsterFormation = formation;
-            // This is the same id as intBasicMonsterId.
-            int monsterId = Convert.ToInt32(strBasicMonsterId);
-            int monsterLastNumber = monsterId % 10;
-            BattleMonsterAbilityClient battleAbility = RefDataManager.GetBattleMonsterAbilityAll(monsterId);
+            int monsterLastNumber = intBasicMonsterId % 10;
+            BattleMonsterAbilityClient battleAbility = RefDataManager.GetBattleMonsterAbilityAll(intBasicMonsterId);
             contextData.monsterNumber = battleAbility.VisualIndex;
             contextData.monsterMoveSpeed = battleAbility.MoveSpeed + UnityEngine.Random.Range(-0.1f, 0.1f);
             contextData.monsterAttackSpeed = battleAbility.AttackSpeed + UnityEngine.Random.Range(-0.1f, 0.1f);
@@ -596,10 +594,9 @@ public class CreateAll : MonoBehaviour
             contextData.skillRange03 = monsterSkillAbilityClient03.HitRange;
             contextData.skillCoolDownValue03 = monsterSkillAbilityClient03.TimeColdDown;
 
-            // Despite the name, this is the full summoner id, not its last digit. The mapping
-            // matches the opponent builder, and the default id 101 gives a Warlock with number 2.
-            int summonerLastNumber = Convert.ToInt32(strSummonerId);
-            switch (summonerLastNumber)
+            // The mapping matches the opponent builder, and the default id 101 gives a Warlock with
+            // number 2.
+            switch (summonerId)
             {
                 case 101:
                 case 102:

@@ -27,7 +27,7 @@ public class EasyTouchManager : MonoBehaviour
 
     private BattleContext _battleContext;
 
-    private float battleCamera;
+    private float battleCameraSize;
 
     private bool canZoomCamera;
 
@@ -63,21 +63,21 @@ public class EasyTouchManager : MonoBehaviour
         {
             // GetFloat returns 0 when the key was never saved, so 0 is read as "no stored zoom"
             // and the default size 4 is used.
-            battleCamera = PlayerPrefs.GetFloat("BattleCamera");
+            battleCameraSize = PlayerPrefs.GetFloat("BattleCamera");
 
-            if (battleCamera == 0)
+            if (battleCameraSize == 0)
             {
                 mainCamera.orthographicSize = 4f;
             }
-            else if (battleCamera >= zoomMinValue && battleCamera <= zoomMaxValue)
+            else if (battleCameraSize >= zoomMinValue && battleCameraSize <= zoomMaxValue)
             {
                 canZoomCamera = true;
             }
-            else if (battleCamera > zoomMaxValue)
+            else if (battleCameraSize > zoomMaxValue)
             {
                 canZoomCamera = true;
             }
-            else if (battleCamera < zoomMinValue)
+            else if (battleCameraSize < zoomMinValue)
             {
                 canZoomCamera = true;
             }
@@ -92,18 +92,18 @@ public class EasyTouchManager : MonoBehaviour
     {
         if (canZoomCamera)
         {
-            if (battleCamera >= zoomMinValue && battleCamera <= zoomMaxValue)
+            if (battleCameraSize >= zoomMinValue && battleCameraSize <= zoomMaxValue)
             {
                 // Lerp by deltaTime closes a fraction of the remaining gap each frame, so the
                 // exact-equality check below may take many frames to become true.
-                mainCamera.orthographicSize = Mathf.Lerp(mainCamera.orthographicSize, battleCamera, Time.deltaTime);
+                mainCamera.orthographicSize = Mathf.Lerp(mainCamera.orthographicSize, battleCameraSize, Time.deltaTime);
 
-                if (mainCamera.orthographicSize == battleCamera)
+                if (mainCamera.orthographicSize == battleCameraSize)
                 {
                     canZoomCamera = false;
                 }
             }
-            else if (battleCamera > zoomMaxValue)
+            else if (battleCameraSize > zoomMaxValue)
             {
                 mainCamera.orthographicSize = Mathf.Lerp(mainCamera.orthographicSize, zoomMaxValue, Time.deltaTime);
 
@@ -112,7 +112,7 @@ public class EasyTouchManager : MonoBehaviour
                     canZoomCamera = false;
                 }
             }
-            else if (battleCamera < zoomMinValue)
+            else if (battleCameraSize < zoomMinValue)
             {
                 mainCamera.orthographicSize = Mathf.Lerp(mainCamera.orthographicSize, zoomMinValue, Time.deltaTime);
 
@@ -290,14 +290,14 @@ public class EasyTouchManager : MonoBehaviour
 
         // Scales the pinch delta by frame time and pinchValue; e.g. deltaPinch 50 at deltaTime
         // 0.02 with pinchValue 25 gives 0.04 size units.
-        float overLap = Time.deltaTime * gesture.deltaPinch / pinchValue;
+        float zoom = Time.deltaTime * gesture.deltaPinch / pinchValue;
 
-        if (this.transform.localScale.x - overLap > 0.1 && mainCamera)
+        if (this.transform.localScale.x - zoom > 0.1 && mainCamera)
         {
             // The bound is checked before adding, so the size can pass zoomMaxValue by up to one
             // step.
             if (mainCamera.orthographicSize < zoomMaxValue)
-                mainCamera.orthographicSize += overLap;
+                mainCamera.orthographicSize += zoom;
             
             // Saved on every pinch step so the latest size survives a session end.
             PlayerPrefs.SetFloat("BattleCamera", mainCamera.orthographicSize);
@@ -307,12 +307,12 @@ public class EasyTouchManager : MonoBehaviour
     void On_PinchOut(Gesture gesture)
     {
         canZoomCamera = false;
-        float overLap = Time.deltaTime * gesture.deltaPinch / pinchValue;
+        float zoom = Time.deltaTime * gesture.deltaPinch / pinchValue;
 
-        if (this.transform.localScale.x + overLap < 3f && mainCamera)
+        if (this.transform.localScale.x + zoom < 3f && mainCamera)
         {
             if (mainCamera.orthographicSize > zoomMinValue)
-                mainCamera.orthographicSize -= overLap;
+                mainCamera.orthographicSize -= zoom;
             
             PlayerPrefs.SetFloat("BattleCamera", mainCamera.orthographicSize);
         }

@@ -25,7 +25,7 @@ public class HpProperty : MonoBehaviour
 
     private Transform dummy;
 
-    private float destroyTime;
+    private float elapsedTime;
     #endregion
 
     #region Predefine
@@ -69,9 +69,9 @@ public class HpProperty : MonoBehaviour
     #region PrivateMethod
     private void Update()
     {
-        destroyTime += Time.deltaTime;
+        elapsedTime += Time.deltaTime;
 
-        if (destroyTime >= 1.5f)
+        if (elapsedTime >= 1.5f)
         {
             // Cleanup runs before despawn so a reused instance starts with empty lists, a zero
             // timer and hidden digits.
@@ -98,7 +98,7 @@ public class HpProperty : MonoBehaviour
 
         numberSpriteComponentList.RemoveRange(0, numberSpriteComponentList.Count);
 
-        destroyTime = 0;
+        elapsedTime = 0;
     }
 
     private void DestroySelf()

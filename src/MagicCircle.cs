@@ -208,13 +208,13 @@ public class MagicCircle : MonoBehaviour
 
             _totalAddAtt += addAtt;
 
-            float totalAddAtt = addAtt * _summonerHole.Count;
+            float addAttCap = addAtt * _summonerHole.Count;
 
             // The pending attack bonus is capped at one chant's value times the summoner count; 3
             // summoners at 110 cap it at 330.
-            if (_totalAddAtt > totalAddAtt)
+            if (_totalAddAtt > addAttCap)
             {
-                _totalAddAtt = totalAddAtt;
+                _totalAddAtt = addAttCap;
             }
         }
         else if (whichSummoner == SummonerType.Warlock)
@@ -349,13 +349,13 @@ public class MagicCircle : MonoBehaviour
 
                 Transform monsterEffect = RefMagicCircleManager.RefGamePlayPoolManager.RefEffectPool.Spawn(monsterBronEffectPrefab.transform, transform.position, transform.rotation);
 
-                EffectDestroySelf attackEvoteEffectSelfDestroy = monsterEffect.GetComponent<EffectDestroySelf>();
+                EffectDestroySelf bornEffect = monsterEffect.GetComponent<EffectDestroySelf>();
 
-                Transform t = RefMagicCircleManager.RefGamePlayPoolManager.RefEffectPool.Spawn(monsterBronVisualEffectPrefab.transform, attackEvoteEffectSelfDestroy.transform.position, attackEvoteEffectSelfDestroy.transform.rotation);
+                Transform t = RefMagicCircleManager.RefGamePlayPoolManager.RefEffectPool.Spawn(monsterBronVisualEffectPrefab.transform, bornEffect.transform.position, bornEffect.transform.rotation);
 
                 // Parenting the visual under the EffectDestroySelf object makes it despawn with
                 // that object after destroyTime.
-                t.transform.parent = attackEvoteEffectSelfDestroy.transform;
+                t.transform.parent = bornEffect.transform;
 
                 PlayIdle();
 

@@ -159,14 +159,12 @@ public class MagicCircleManager : MonoBehaviour
 
         tP.transform.parent = magicCircle.transform;
 
-        Transform myTransform = tP;
-
-        int childCount = myTransform.childCount;
+        int childCount = tP.childCount;
 
         for (int i = 0; i < childCount; i++)
         {
             // Child order of the position prefab becomes the order of the team position list.
-            magicCircle.allTeamPositionList.Add(myTransform.GetChild(i));
+            magicCircle.allTeamPositionList.Add(tP.GetChild(i));
         }
 
         // The circle is not added to the per-side lists here.

@@ -583,10 +583,10 @@ public class ServerDataUI : MonoBehaviour {
         string retIconFrameAtlasName = "Item Frame_Gray";
         
         int itemIdInt = System.Convert.ToInt32(itemId);
-        int itemInfoString = itemIdInt / 10000;
+        int itemFamily = itemIdInt / 10000;
         
         
-        if(itemInfoString == 1) {
+        if(itemFamily == 1) {
 
             int itemRarity = 1;
             
@@ -618,13 +618,13 @@ public class ServerDataUI : MonoBehaviour {
                 retIconFrameAtlasName = "Item Frame_Orange";
                 
             }
-        } else if(itemInfoString == 2) {
+        } else if(itemFamily == 2) {
             retIconFrameAtlasName = "Item Frame_White";
-        } else if(itemInfoString == 3) {
+        } else if(itemFamily == 3) {
             retIconFrameAtlasName = "Item Frame_Pink";
-        } else if(itemInfoString == 4) {
+        } else if(itemFamily == 4) {
             retIconFrameAtlasName = "Item Frame_Black";
-        } else if(itemInfoString == 5) {
+        } else if(itemFamily == 5) {
             retIconFrameAtlasName = "Item Frame_Red";
         }
         

@@ -38,9 +38,9 @@ public class SkillAttack : MonoBehaviour {
             
             // Random.Range(0f,1f) can return 0, and that draw always misses. A ratio of 1 or more
             // hits on every other draw.
-            float skillHitRatio = Random.Range(0f,1f);
+            float hitRoll = Random.Range(0f,1f);
             
-            if(skillHitRatio > 0 && skillHitRatio <= hitPointSkillProperty.skillHitRatio){
+            if(hitRoll > 0 && hitRoll <= hitPointSkillProperty.skillHitRatio){
 
                 if(selfMonster){
                     selfMonster.AttackedBySkill(hitPointSkillProperty);

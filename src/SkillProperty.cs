@@ -81,7 +81,7 @@ public class SkillProperty : MonoBehaviour
 	
 	private void DestroySelf() {
 		GameObject poolManager = GameObject.FindGameObjectWithTag("PoolManager");
-		GamePlayPoolManager GetPoolManager = poolManager.GetComponent<GamePlayPoolManager>();
+		GamePlayPoolManager gamePlayPoolManager = poolManager.GetComponent<GamePlayPoolManager>();
 		
 		
 		
@@ -90,14 +90,14 @@ public class SkillProperty : MonoBehaviour
 		if(transform.childCount > 0) {
 			Transform effectChildFind = transform.GetChild(0);
 			
-			effectChildFind.parent = GetPoolManager.RefEffectPool.transform;
+			effectChildFind.parent = gamePlayPoolManager.RefEffectPool.transform;
 			effectChildFind.transform.localScale = new Vector3(1, 1, 1);
 			
-			GetPoolManager.RefEffectPool.Despawn(effectChildFind.transform);
+			gamePlayPoolManager.RefEffectPool.Despawn(effectChildFind.transform);
 			
 		} 
 		
-		GetPoolManager.RefEffectPool.Despawn(transform);
+		gamePlayPoolManager.RefEffectPool.Despawn(transform);
 	}
 	
 	
