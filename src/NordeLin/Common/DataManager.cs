@@ -432,9 +432,7 @@ namespace NordeLin.Common
                 // The pref is written before login, so the next launch takes the value-1 branch
                 // even if this login never completes.
                 PlayerPrefs.SetInt("ServerAllData", 1);
-                _hasAllData = true;
-                _loginManager.LoginOk += HandleLoginOk;
-                _loginManager.LoginOrSignup();
+                MarkAllDataAndLogIn();
             }
             else if (serverAllData == 1)
             {
@@ -448,14 +446,22 @@ namespace NordeLin.Common
                 }
                 else
                 {
-                    _hasAllData = true;
-                    _loginManager.LoginOk += HandleLoginOk;
-                    _loginManager.LoginOrSignup();
+                    MarkAllDataAndLogIn();
                 }
             }
             
         }
         
+        /// <summary>
+        /// The tables are there: GuardForGettingAllData may go on, and the login starts.
+        /// </summary>
+        private void MarkAllDataAndLogIn()
+        {
+            _hasAllData = true;
+            _loginManager.LoginOk += HandleLoginOk;
+            _loginManager.LoginOrSignup();
+        }
+
         /// <summary>
         /// Unzips AllData.zip over the existing .dat files, then loads them on worker threads;
         /// HandleManipulationDone finishes the job.
@@ -883,9 +889,7 @@ namespace NordeLin.Common
                         this.SummonerUiAtlasMainCollection = (x as LoadFileWorkerObject<DataCollection<SummonerUiAtlasMain>>).Data;
                     }
                 });
-            _hasAllData = true;
-            _loginManager.LoginOk += HandleLoginOk;
-            _loginManager.LoginOrSignup();
+            MarkAllDataAndLogIn();
         }
 
         /// <summary>
