@@ -171,10 +171,25 @@ public class CampScreens2Tests
 		var slots = ((IEnumerable)Sent("adjustMonsterFormation", "assignedMonsters")[0]).Cast<IDictionary<string, object>>();
 		Assert.Equal(new object[] { firstId, 0, reserveId, 2 }, slots.SelectMany(s => new[] { s["objectId"], s["index"] }));
 		Assert.True(Engine.RunUntil(() => formation.PreparedAttackUnitCount == 1, 30));
+		Assert.Equal(1, formation.CaptainAttackUnitInfos.Count);
 
 		Run(new AssignIntoFormation { FormationModel = new FsmGameObject { Value = formationObject }, OutsideFormationIndex = new FsmInt { Value = 0 }, AssignedFormationIndex = new FsmInt { Value = 3 } });
 		Run(new UnassignFromFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 3 } });
 		Assert.Equal((1, 1, power), (formation.PreparedAttackUnitCount, formation.CurrentDeployedAttackUnitCount, formation.AttackPower));
+
+		// Unassigning an empty slot changes nothing; each reserve item's Index stays its position, also after an item before it is placed.
+		Run(new UnassignFromFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 3 } });
+		Assert.Equal((1, 1, power), (formation.PreparedAttackUnitCount, formation.CurrentDeployedAttackUnitCount, formation.AttackPower));
+		Run(new UnassignFromFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 0 } });
+		Assert.Equal(new[] { 0, 1 }, new[] { formation.PreparedAttackUnitInfos.GetItem(0).Index, formation.PreparedAttackUnitInfos.GetItem(1).Index });
+		Run(new AssignIntoFormation { FormationModel = new FsmGameObject { Value = formationObject }, OutsideFormationIndex = new FsmInt { Value = 0 }, AssignedFormationIndex = new FsmInt { Value = 3 } });
+		Assert.Equal((firstId, 0), (formation.PreparedAttackUnitInfos.GetItem(0).ObjectId, formation.PreparedAttackUnitInfos.GetItem(0).Index));
+
+		// Moving from an empty slot onto an occupied one moves its monster; no empty slot is sent.
+		Run(new AssignChangeInFormation { FormationModel = new FsmGameObject { Value = formationObject }, AssignedFormationIndex = new FsmInt { Value = 5 }, AssignedFormationIndexOther = new FsmInt { Value = 3 } });
+		Run(new FormationDataUpdate { FormationModel = new FsmGameObject { Value = formationObject } });
+		GameTestHost.RunUntilBroadcast("Formation/ DepolyConfirm");
+		Assert.Equal(new object[] { reserveId, 5 }, ((IEnumerable)Sent("adjustMonsterFormation", "assignedMonsters")[0]).Cast<IDictionary<string, object>>().SelectMany(s => new[] { s["objectId"], s["index"] }));
 		Assert.Empty(Engine.Exceptions);
 	}
 

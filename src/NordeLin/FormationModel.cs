@@ -91,7 +91,7 @@ namespace NordeLin {
             }
 
             Collection<AttackUnitInfoItem> captainAttckUnit = HudContext.CaptainAttackUnitInfos;
-            AddOrRemoveAttackUnitInfoPlaceHolder(captainAttckUnit, 1);
+            AddOrRemoveAttackUnitInfoPlaceHolder(captainAttckUnit, 1 - captainAttckUnit.Count);
 
             SetFormation();
         }
@@ -526,8 +526,12 @@ namespace NordeLin {
                 deployedAttackUnit.Index = assignedIndex;
                 deployedAttackUnit.Model = this;
 
-                // Removing from the reserve shifts every later reserve item down by one position.
+                // Removing from the reserve shifts every later reserve item down by one position,
+                // so their Index is set again.
                 preparedAttackUnitInfos.Remove(outFormationIndex);
+                for (int i = outFormationIndex; i < preparedAttackUnitInfos.Count; ++i) {
+                    preparedAttackUnitInfos.GetItem(i).Index = i;
+                }
 
                 HudContext.PreparedAttackUnitCount = preparedAttackUnitInfos.Count;
                 HudContext.CurrentDeployedAttackUnitCount = HudContext.CurrentDeployedAttackUnitCount + 1;
@@ -573,6 +577,7 @@ namespace NordeLin {
                 }
 
                 AttackUnitInfoItem preparedAttckUnit = new AttackUnitInfoItem(deployedAttackUnit);
+                preparedAttckUnit.Index = preparedAttackUnitInfos.Count;
                 preparedAttackUnitInfos.Add(preparedAttckUnit);
 
                 deployedAttackUnit.Mode = 0;
@@ -583,12 +588,12 @@ namespace NordeLin {
                 deployedAttackUnit.Level = 0;
                 deployedAttackUnit.Model = this;
                 deployedAttackUnit.SpecialKind = 0;
+
+                HudContext.PreparedAttackUnitCount = preparedAttackUnitInfos.Count;
+                HudContext.CurrentDeployedAttackUnitCount = HudContext.CurrentDeployedAttackUnitCount - 1;
+
+                HudContext.AttackPower -= deployedAttackUnit.AttackPower;
             }
-
-            HudContext.PreparedAttackUnitCount = preparedAttackUnitInfos.Count;
-            HudContext.CurrentDeployedAttackUnitCount = HudContext.CurrentDeployedAttackUnitCount - 1;
-
-            HudContext.AttackPower -= deployedAttackUnit.AttackPower;
         }
 
         /// <summary>
@@ -647,7 +652,7 @@ namespace NordeLin {
             SwapAttackUnitInfo(ref otherDeployedAttackUnit, ref curDeployedAttackUnit);
 
             if (otherDeployedAttackUnit.Mode == 0) {
-                otherDeployedAttackUnit.Mode = 1;
+                curDeployedAttackUnit.Index = assignedIndex;
                 otherDeployedAttackUnit.Index = assignedIndexOther;
                 otherDeployedAttackUnit.Model = this;
             }
